@@ -1,0 +1,39 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+using Random = UnityEngine.Random;
+
+[Serializable]
+public class Enemy2DSlowDown : MonoBehaviour
+{
+	public Transform myTransform;
+
+	public Transform Target;
+
+	public bool close;
+
+	public Enemy2DSlowDown()
+	{
+	}
+
+	public virtual void Update()
+	{
+		float p = Vector3.Distance(this.Target.position, this.myTransform.position);
+		if (!(p <= (float)5))
+		{
+			this.close = false;
+			((GrappleTooFar)((Component)this.myTransform).GetComponent(typeof(GrappleTooFar))).enabled = true;
+			((GrappleDistance)((Component)this.myTransform).GetComponent(typeof(GrappleDistance))).enabled = false;
+		}
+		if (!(p >= (float)5))
+		{
+			this.close = true;
+			((GrappleTooFar)((Component)this.myTransform).GetComponent(typeof(GrappleTooFar))).enabled = false;
+			((GrappleDistance)((Component)this.myTransform).GetComponent(typeof(GrappleDistance))).enabled = true;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,13 @@
+/*
+ * Pushes the body toward its own local down with jumpForce each physics step.
+ */
+using UnityEngine;
+public class RoundLeft : MonoBehaviour
+{
+	public Transform myTransform;
+	public float jumpForce = 40;
+	public virtual void FixedUpdate()
+	{
+		GetComponent<Rigidbody2D>().AddRelativeForce((Vector2) (Vector3.down * jumpForce));
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class TriggerTest : MonoBehaviour
+{
+
+	public bool IN;
+
+	public void OnTriggerEnter (Collider collider)
+	{
+		if (((Component)collider).tag == "Obstacle") {
+			IN = true;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class jumproar : MonoBehaviour
+{
+	public Transform Roars;
+	public Transform Target;
+}
