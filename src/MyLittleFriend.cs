@@ -135,7 +135,7 @@ public class MyLittleFriend : MonoBehaviour
             if (!((bool)(num12 >= (float)4)))
             {
                 P3 = true;
-                P2 = false;
+                P10 = false;
             }
         }
         if (P1 == flag)

@@ -23,7 +23,7 @@ public class XboxController : MonoBehaviour {
 
 		{
 			this.transform.Translate(0,0,Input.GetAxis("Vertical") * Time.deltaTime * playermovementspeed);
-			this.transform.Translate(Input.GetAxis("Horizonatal") * Time.deltaTime *playermovementspeed,0,0);
+			this.transform.Translate(Input.GetAxis("Horizontal") * Time.deltaTime *playermovementspeed,0,0);
 			this.transform.Translate(0,Input.GetAxis("RightStick") * Time.deltaTime * playermovementspeed,0);
 
 		
