@@ -86,7 +86,7 @@ public class RightStick : MonoBehaviour
 			if (Physics.Raycast(ray, out raycastHit, 100f) && raycastHit.collider.gameObject.tag == "Point2")
 			{
 				UPZ2 = true;
-				if (!IN != !flag)
+				if (!IN == !flag)
 				{
 					((DistanceJoint2D)myTransform.GetComponent(typeof(DistanceJoint2D))).enabled = true;
 					Rope.SetActive(true);
@@ -98,7 +98,7 @@ public class RightStick : MonoBehaviour
 		{
 			((Gun2D)myTransform.GetComponent(typeof(Gun2D))).enabled = true;
 			SwitchTime -= Time.deltaTime * SwitchSpeed;
-			if (!Center != !flag && !(SwitchTime >= 0.1f) && !(SwitchTime <= 0f))
+			if (!Center == !flag && !(SwitchTime >= 0.1f) && !(SwitchTime <= 0f))
 			{
 				if (!(num3 <= num4))
 				{
@@ -140,82 +140,82 @@ public class RightStick : MonoBehaviour
 					Lefts = true;
 					Rights = false;
 				}
-				if (!Ups2 != !flag && !Lefts2 != !flag && !Lefts != !flag && !Up != !flag)
+				if (!Ups2 == !flag && !Lefts2 == !flag && !Lefts == !flag && !Up == !flag)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Downs2 != !flag && !Lefts2 != !flag && !Lefts != !flag && !Down != !flag)
+				if (!Downs2 == !flag && !Lefts2 == !flag && !Lefts == !flag && !Down == !flag)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Ups2 != !flag && !Rights2 != !flag && !Rights != !flag && !Up != !flag)
+				if (!Ups2 == !flag && !Rights2 == !flag && !Rights == !flag && !Up == !flag)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 				}
-				if (!Downs2 != !flag && !Rights2 != !flag && !Rights != !flag && !Down != !flag)
+				if (!Downs2 == !flag && !Rights2 == !flag && !Rights == !flag && !Down == !flag)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 				}
-				if (!Downs2 != !flag && !Rights2 != !flag && !Lefts != !flag && !Up != !flag)
+				if (!Downs2 == !flag && !Rights2 == !flag && !Lefts == !flag && !Up == !flag)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Ups2 != !flag && !Rights2 != !flag && !Lefts != !flag && !Down != !flag)
+				if (!Ups2 == !flag && !Rights2 == !flag && !Lefts == !flag && !Down == !flag)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 				}
-				if (!Downs2 != !flag && !Lefts2 != !flag && !Rights != !flag && !Up != !flag)
+				if (!Downs2 == !flag && !Lefts2 == !flag && !Rights == !flag && !Up == !flag)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 				}
-				if (!Ups2 != !flag && !Lefts2 != !flag && !Rights != !flag && !Down != !flag)
+				if (!Ups2 == !flag && !Lefts2 == !flag && !Rights == !flag && !Down == !flag)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 				}
-				if (!Ups2 != !flag && !Rights2 != !flag && !Lefts != !flag && !Up != !flag)
+				if (!Ups2 == !flag && !Rights2 == !flag && !Lefts == !flag && !Up == !flag)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Downs2 != !flag && !Rights2 != !flag && !Lefts != !flag && !Down != !flag)
+				if (!Downs2 == !flag && !Rights2 == !flag && !Lefts == !flag && !Down == !flag)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 				}
-				if (!Ups2 != !flag && !Lefts2 != !flag && !Rights != !flag && !Up != !flag)
+				if (!Ups2 == !flag && !Lefts2 == !flag && !Rights == !flag && !Up == !flag)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 				}
-				if (!Downs2 != !flag && !Lefts2 != !flag && !Rights != !flag && !Down != !flag)
+				if (!Downs2 == !flag && !Lefts2 == !flag && !Rights == !flag && !Down == !flag)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 				}
-				if (!Downs2 != !flag && !Lefts2 != !flag && !Lefts != !flag && !Up != !flag)
+				if (!Downs2 == !flag && !Lefts2 == !flag && !Lefts == !flag && !Up == !flag)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 				}
-				if (!Ups2 != !flag && !Lefts2 != !flag && !Lefts != !flag && !Down != !flag)
+				if (!Ups2 == !flag && !Lefts2 == !flag && !Lefts == !flag && !Down == !flag)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Downs2 != !flag && !Rights2 != !flag && !Rights != !flag && !Up != !flag)
+				if (!Downs2 == !flag && !Rights2 == !flag && !Rights == !flag && !Up == !flag)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 				}
-				if (!Ups2 != !flag && !Rights2 != !flag && !Rights != !flag && !Down != !flag)
+				if (!Ups2 == !flag && !Rights2 == !flag && !Rights == !flag && !Down == !flag)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;

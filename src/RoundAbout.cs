@@ -75,7 +75,7 @@ public class RoundAbout : MonoBehaviour
 		if (Input.GetKey(KeyCode.Mouse0))
 		{
 			SwitchTime -= Time.deltaTime * SwitchSpeed;
-			if (!Center != !flag && !(SwitchTime >= 0.1f) && !(SwitchTime <= 0f))
+			if (!Center == !flag && !(SwitchTime >= 0.1f) && !(SwitchTime <= 0f))
 			{
 				if (!(num3 <= num4))
 				{
@@ -97,22 +97,22 @@ public class RoundAbout : MonoBehaviour
 					Lefts = true;
 					Rights = false;
 				}
-				if (!Lefts != !flag && !Up != !flag)
+				if (!Lefts == !flag && !Up == !flag)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Lefts != !flag && !Down != !flag)
+				if (!Lefts == !flag && !Down == !flag)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Rights != !flag && !Up != !flag)
+				if (!Rights == !flag && !Up == !flag)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 				}
-				if (!Rights != !flag && !Down != !flag)
+				if (!Rights == !flag && !Down == !flag)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
