@@ -41,7 +41,7 @@ public class Parkour3 : MonoBehaviour
 			this.nearWallHit = true;
 			isVaulting = false;
 			isKonging = false;
-			if (!nearWallHit != !flag)
+			if (!nearWallHit == !flag)
 			{
 				StartCoroutine(TopStop());
 			}
@@ -51,7 +51,7 @@ public class Parkour3 : MonoBehaviour
 			farWallHit = true;
 			isVaulting = false;
 			isKonging = false;
-			if (!farWallHit != !flag)
+			if (!farWallHit == !flag)
 			{
 				StartCoroutine(TopStop());
 			}
@@ -62,7 +62,7 @@ public class Parkour3 : MonoBehaviour
 			isKonging = true;
 			isVaulting = false;
 			print("GOPARKOUR");
-			if (!isKonging != !flag)
+			if (!isKonging == !flag)
 			{
 				StartCoroutine(Parkour_2());
 				float y = transform.position.y + 1.9f;
@@ -76,7 +76,7 @@ public class Parkour3 : MonoBehaviour
 			isVaulting = true;
 			isKonging = false;
 			print("GOPARKOUR");
-			if (!isVaulting != !flag)
+			if (!isVaulting == !flag)
 			{
 				StartCoroutine(Parkour_1());
 				float y2 = transform.position.y + 1.3f;
