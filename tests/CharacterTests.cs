@@ -1,7 +1,7 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
-using static Rig;
+using static Scene;
 
 public class CharacterTests
 {

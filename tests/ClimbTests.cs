@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
-using static Rig;
+using static Scene;
 
 public class ClimbTests
 {

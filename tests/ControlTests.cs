@@ -1,12 +1,6 @@
 using UnityEngine;
 using Xunit;
 
-// Vectors equal to a thousandth (for the tests of J21..J40).
-static class Vec3Assert
-{
-    public static void Near(Vector3 want, Vector3 got) => Assert.True((want - got).magnitude < 1e-3f, $"want {want}, got {got}");
-}
-
 public class ControlTests
 {
     public ControlTests() => Engine.Reset();
@@ -58,13 +52,13 @@ public class ControlTests
         Scene.Run(2);
         Assert.True(s.SideL && body.isKinematic);
         Scene.Run(1); // up 5 x 5, left 10 x 5
-        Vec3Assert.Near(new Vector3(-1, 0.5f), body.velocity);
+        Scene.Near(new Vector3(-1, 0.5f), body.velocity);
         Assert.False(s.SideL || body.isKinematic);
         grey.transform.position = new Vector3(0, 3.5f);
         Scene.Run(3);
         Assert.False(s.SideR || body.isKinematic);
         Scene.Run(2); // the wall below launches to the right
-        Vec3Assert.Near(new Vector3(0, 1), body.velocity);
+        Scene.Near(new Vector3(0, 1), body.velocity);
     }
 
     [Fact]
@@ -89,7 +83,7 @@ public class ControlTests
         Input.SetAxis("Horizontal", 0.5f);
         Input.SetAxis("RightStick", -1);
         Engine.Step(0.1f);
-        Vec3Assert.Near(new Vector3(1.5f, -3, 3), x.transform.position);
+        Scene.Near(new Vector3(1.5f, -3, 3), x.transform.position);
     }
 
     [Fact]
@@ -113,7 +107,7 @@ public class ControlTests
         body.velocity = new Vector2(10, 0);
         p.With<Player2DRotation>().speed = 1;
         Scene.Run(1); // 24 degrees about y, then 1 along the new forward
-        Vec3Assert.Near(new Vector3(0.4067f, 0, 0.9135f), p.transform.position);
+        Scene.Near(new Vector3(0.4067f, 0, 0.9135f), p.transform.position);
     }
 
     // Triggers looking along +z at x 0, 2, 4, 6, each with a wall box ahead, off; B held; the runner.
@@ -222,7 +216,7 @@ public class ControlTests
         Assert.Equal(10, shot.GetComponent<Rigidbody>().velocity.z);
         Scene.Run(30);
         Assert.False(shot);
-        Vec3Assert.Near(new Vector3(0, 1, 4.2f), shooter.transform.position);
+        Scene.Near(new Vector3(0, 1, 4.2f), shooter.transform.position);
         wall.enabled = false;
         shot = Fire();
         Scene.Run(240);
@@ -258,7 +252,7 @@ public class ControlTests
         GameObject shot = Shot3(2), low = Shot3(-1), high = Shot3(12);
         Scene.Run(2);
         Assert.True(!low && !high && shot.GetComponent<Rigidbody>().isKinematic);
-        Vec3Assert.Near(new Vector3(0, 0.05f, 0.05f), body.velocity);
+        Scene.Near(new Vector3(0, 0.05f, 0.05f), body.velocity);
         Scene.Run(70);
         Assert.True(shot);
         Scene.Run(10);

@@ -212,8 +212,8 @@ public class EnemyTests
         EnemySwarm a = Swarm(-5, -5), b = Swarm(5, 5), at = Swarm(0, 0);
         Scene.Run(2);
         Assert.True(at == null && a != null && c.Points < 1);
-        Vec3Assert.Near(new Vector3(0.8f, 0.8f), a.GetComponent<Rigidbody2D>().velocity);
-        Vec3Assert.Near(new Vector3(-0.8f, -0.8f), b.GetComponent<Rigidbody2D>().velocity);
+        Scene.Near(new Vector3(0.8f, 0.8f), a.GetComponent<Rigidbody2D>().velocity);
+        Scene.Near(new Vector3(-0.8f, -0.8f), b.GetComponent<Rigidbody2D>().velocity);
         p.transform.position = a.transform.position;
         Scene.Run(1);
         Assert.True(a == null && b == null);

@@ -93,11 +93,11 @@ public class LevelTests
         n.With<NavMeshAgent>();
         n.With<NavAI>().target = p;
         Scene.Run(50);
-        Vec3Assert.Near(p.transform.position, a.transform.position);
-        Vec3Assert.Near(new Vector3(5, 2), b.transform.position);
-        Vec3Assert.Near(p.transform.position, h.transform.position);
-        Vec3Assert.Near(new Vector3(0, 2), o.transform.position);
-        Vec3Assert.Near(p.transform.position.normalized * 3.5f, n.transform.position);
+        Scene.Near(p.transform.position, a.transform.position);
+        Scene.Near(new Vector3(5, 2), b.transform.position);
+        Scene.Near(p.transform.position, h.transform.position);
+        Scene.Near(new Vector3(0, 2), o.transform.position);
+        Scene.Near(p.transform.position.normalized * 3.5f, n.transform.position);
     }
 
     [Fact]
@@ -124,8 +124,8 @@ public class LevelTests
         zone.With<BoxCollider2D>().isTrigger = true;
         zone.With<Teleport>().PointB = Scene.Make("B", x: 20);
         Scene.Run(2);
-        Vec3Assert.Near(new Vector3(20, 0), p.transform.position);
-        Vec3Assert.Near(new Vector3(5, 2), body.velocity);
+        Scene.Near(new Vector3(20, 0), p.transform.position);
+        Scene.Near(new Vector3(5, 2), body.velocity);
     }
 
     [Fact]

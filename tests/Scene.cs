@@ -1,4 +1,5 @@
-// Builds small scenes for the tests as the host does: objects, tags, components, input, frames.
+// Builds small scenes for the tests as the host does: objects, tags, components, input, frames,
+// marks, near-equal vectors, Inspector wiring by name and presses.
 using UnityEngine;
 using Xunit;
 
@@ -31,9 +32,7 @@ static class Scene
     // Mouse0 pressed over the object for one frame, then released.
     public static void Click(GameObject target, float dt = 1 / 60f)
     {
-        PointAt(target.transform.position);
-        Input.SetKey(KeyCode.Mouse0, true);
-        Engine.Step(dt);
+        Press(target, dt);
         Input.SetKey(KeyCode.Mouse0, false);
     }
 
@@ -41,4 +40,26 @@ static class Scene
     {
         for (int i = 0; i < frames; i++) Engine.Step(dt);
     }
+
+    public static Transform At(float x, float y, float z = 0) => Make("Mark", x: x, y: y, z: z).transform;
+
+    public static void Near(Vector3 want, Vector3 got) => Assert.True((want - got).magnitude < 1e-3f, $"want {want}, got {got}");
+
+    public static void Set(object o, string field, object value) => o.GetType().GetField(field).SetValue(o, value);
+
+    // Mouse0 pressed over the object and still held after a frame of dt.
+    public static void Press(GameObject target, float dt = 1 / 60f)
+    {
+        PointAt(target.transform.position);
+        Input.SetKey(KeyCode.Mouse0, true);
+        Engine.Step(dt);
+    }
+
+    public static void Release()
+    {
+        Input.SetKey(KeyCode.Mouse0, false);
+        Engine.Step();
+    }
+
+    public static bool On<T>(GameObject go) where T : Behaviour => go.GetComponent<T>().enabled;
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 using Xunit;
-using static Rig;
+using static Scene;
 
 public class SwingTests
 {
