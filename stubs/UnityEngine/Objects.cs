@@ -57,7 +57,7 @@ namespace UnityEngine
             Engine.objects.Add(this);
         }
 
-        public bool active { get => activeSelf; set => activeSelf = value; }
+        public bool active => activeSelf;
         public bool activeInHierarchy =>
             activeSelf && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
