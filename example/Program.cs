@@ -62,7 +62,7 @@ retry.HeightSpawn = heightSpawn.transform;
 
 string OnOff(GameObject go) => go.activeInHierarchy ? "on" : "off";
 void Print(string step) => Console.WriteLine(
-    $"{step,-22}| points {counter.Points:0.00} text \"{label.text}\" | camera y {playCamera.transform.position.y:0.00} " +
+    $"{step,-22}| points {counter.Points} text \"{label.text}\" | camera y {playCamera.transform.position.y:0.00} " +
     $"| health {hook.Health} | menu {OnOff(menuCamera)} play {OnOff(playCamera)} " +
     $"score {OnOff(text)} death {OnOff(yourDead)}");
 void Click()
