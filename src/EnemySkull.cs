@@ -54,6 +54,7 @@ public class EnemySkull : MonoBehaviour
 				nearBodies[i].isKinematic = true;
 			}
 		}
+		this.attackTime -= (float)(Time.deltaTime * this.attackWait);
 	}
 
 	public virtual void ApplyDamage(float dmg)

@@ -77,6 +77,7 @@ public class FlyingEnemy2D : MonoBehaviour
 			this.SwitchTime = (float)1;
 		}
 		this.SwitchTime -= (float)(Time.deltaTime * this.SwitchSpeed);
+		this.attackTime -= (float)(Time.deltaTime * this.attackWait);
 	}
 
 	public virtual void Fly()

@@ -110,18 +110,21 @@ public class ControlTests
         Scene.Near(new Vector3(0.4067f, 0, 0.9135f), p.transform.position);
     }
 
-    // Triggers looking along +z at x 0, 2, 4, 6, each with a wall box ahead, off; B held; the runner.
-    static BoxCollider[] Walls(out GameObject[] t, out Animation anim)
+    // The runner; its triggers, children looking along +z at x 0, 2, 4, 6, each with a wall box
+    // ahead, off, high enough for every lift unless given a height; B held.
+    static BoxCollider[] Walls(out GameObject[] t, out Animation anim, float height = 20)
     {
+        anim = Scene.Make("Runner", z: -5).With<Animation>();
         t = new GameObject[4];
         var w = new BoxCollider[4];
         for (int i = 0; i < 4; i++)
         {
             t[i] = Scene.Make("T" + i, x: 2 * i);
+            t[i].transform.parent = anim.transform;
             w[i] = Scene.Make("W" + i, x: 2 * i, z: 1).With<BoxCollider>();
+            w[i].size = new Vector3(1, height, 1);
             w[i].enabled = false;
         }
-        anim = Scene.Make("Runner", z: -5).With<Animation>();
         Input.SetButton("B", true);
         return w;
     }
@@ -133,9 +136,9 @@ public class ControlTests
         w.enabled = false;
     }
 
-    static Parkour2 Runner2(out BoxCollider[] w, out Animation anim)
+    static Parkour2 Runner2(out BoxCollider[] w, out Animation anim, float height = 20)
     {
-        w = Walls(out GameObject[] t, out anim);
+        w = Walls(out GameObject[] t, out anim, height);
         Parkour2 p = anim.gameObject.With<Parkour2>();
         p.TriggerTop = t[0]; p.TriggerTopFar = t[1]; p.TriggerBottom = t[2]; p.TriggerBottomFar = t[3];
         return p;
@@ -144,12 +147,12 @@ public class ControlTests
     [Fact]
     public void J25_Parkour_WalksAndVaultsAtALowWallWithB()
     {
-        Parkour2 p = Runner2(out BoxCollider[] w, out Animation anim);
+        Parkour2 p = Runner2(out BoxCollider[] w, out Animation anim, 1);
         Input.SetButton("B", false);
         Once(w[2]);
         Assert.True(anim.IsPlaying("ParkourWalk") && !p.IsVaulting);
         Input.SetButton("B", true);
-        Once(w[2]);
+        Once(w[2], 2); // the triggers rise with the runner, over the wall: one lift
         Assert.True(p.IsVaulting && anim.IsPlaying("ParkourVault"));
         Assert.Equal(1.2f, p.transform.position.y, 3);
         Scene.Run(45);

@@ -19,23 +19,29 @@ public class EnemyTests
     [Fact]
     public void J27_Chasers_HitInReachAfterCooldownAndRunOrWalkByDistance()
     {
-        PlayerHook p = Player(2);
-        GameObject e = Scene.Make("g"), bf = Scene.Make("BF");
+        PlayerHook p = Player(0.5f);
+        GameObject e = Scene.Make("g"), bf = Scene.Make("BF"), skull = Scene.Make("Skull"), fly = Scene.Make("Flyer");
         g c = e.With<g>();
         Animator a = c.animator = e.With<Animator>(), ba = bf.With<Animator>();
         c.Target = p.transform;
         BFCharge b = bf.With<BFCharge>();
         b.Target = p.transform;
         b.myTransform = bf.transform;
+        EnemySkull s = skull.With<EnemySkull>();
+        s.Target = p.transform; s.myTransform = skull.transform; s.rigidbodies = new Rigidbody[0];
+        fly.With<Rigidbody>().isKinematic = true;
+        FlyingEnemy2D f = fly.With<FlyingEnemy2D>();
+        f.Target = p.transform; f.myTransform = f.Spawn = fly.transform; f.rigidbodies = new Rigidbody[0];
+        f.LeftSide = f.RightSide = Scene.Make("Side");
         Scene.Run(5); // the cooldown is set again on every frame in reach
-        Assert.Equal(80, p.Health);
+        Assert.Equal(60, p.Health);
         Assert.True(a.GetBool("Run") && !a.GetBool("Walk") && ba.GetBool("Run"));
         At(p, 10, 20);
-        At(p, 2); // cooldown 3.7 left
-        Assert.Equal(80, p.Health);
-        At(p, 10, 40);
-        At(p, 2);
+        At(p, 0.5f); // cooldown 3.7 left
         Assert.Equal(60, p.Health);
+        At(p, 10, 40);
+        At(p, 0.5f); // all four hit again
+        Assert.Equal(20, p.Health);
         At(p, 60);
         Assert.True(a.GetBool("Walk") && !a.GetBool("Run"));
     }
@@ -135,31 +141,39 @@ public class EnemyTests
         Assert.Equal(-1, e.transform.forward.z, 3);
     }
 
-    [Fact]
-    public void PatrolSensors_TurnAtWallsAndObstaclesSwapWeaponsAtWalls()
+    // A trigger sensor, a child one unit ahead of its enemy.
+    static GameObject Sensor(GameObject enemy)
     {
-        GameObject s = Scene.Make("Sensor"), e1 = Scene.Make("E1"), e2 = Scene.Make("E2");
+        GameObject s = Scene.Make("Sensor", x: enemy.transform.position.x, z: 1);
         s.With<BoxCollider>().isTrigger = true;
-        s.With<Enemy2DWall>().Enemy = e1.transform;
-        EnemyFlyerHelp h = s.With<EnemyFlyerHelp>();
+        s.transform.parent = enemy.transform;
+        return s;
+    }
+
+    [Fact]
+    public void PatrolSensors_TurnTheirEnemyAtWallsAndObstaclesSwapWeaponsAtWalls()
+    {
+        GameObject e1 = Scene.Make("E1"), e2 = Scene.Make("E2", x: 10), s1 = Sensor(e1);
+        s1.With<Enemy2DWall>().Enemy = e1.transform;
+        EnemyFlyerHelp h = Sensor(e2).With<EnemyFlyerHelp>();
         h.myTransform = e2.transform; h.Weapon01 = Scene.Make("W1"); h.Weapon02 = Scene.Make("W2", active: false);
         h.LeftSide = Scene.Make("LS").transform; h.RightSide = Scene.Make("RS").transform;
         h.RightSide.rotation = Quaternion.Euler(0, 90, 0);
-        GameObject wall = Scene.Button("Wall");
+        GameObject wall = Scene.Make("Wall", "Wall", z: 1), wall2 = Scene.Make("Wall", "Wall", 10, z: 1);
+        wall.With<BoxCollider>(); wall2.With<BoxCollider>();
         Scene.Run(1);
         Assert.True(h.Hit && h.Weapon02.activeSelf && !h.Weapon01.activeSelf);
         Assert.Equal(1, e2.transform.forward.x, 3);
         Assert.Equal(-1, e1.transform.forward.z, 3);
-        Scene.Run(2); // SwitchTime falls twice a frame: turned back
-        Assert.Equal(1, e1.transform.forward.z, 3);
-        At(wall.transform, 9);
-        Assert.False(h.Hit);
-        wall.tag = "Obstacle";
-        At(wall.transform, 0); // turns, no swap
-        Assert.True(e1.transform.forward.z < -0.99f && h.Weapon02.activeSelf);
-        At(wall.transform, 9);
-        wall.tag = "Wall";
-        At(wall.transform, 0);
+        Scene.Run(3); // the turns took both sensors off their walls: no turning back
+        Assert.True(!h.Hit && e1.transform.forward.z < -0.99f);
+        wall.tag = wall2.tag = "Obstacle";
+        wall.transform.position = s1.transform.position;
+        At(wall2.transform, 11); // on E2's sensor: no swap
+        Assert.True(e1.transform.forward.z > 0.99f && h.Weapon02.activeSelf && e2.transform.forward.x > 0.99f);
+        At(wall2.transform, 50);
+        wall2.tag = "Wall";
+        At(wall2.transform, 11);
         Assert.True(h.Weapon01.activeSelf && !h.Weapon02.activeSelf && e2.transform.forward.z > 0.99f);
     }
 
@@ -183,7 +197,7 @@ public class EnemyTests
         Assert.True(!b.isKinematic && walk.enabled && sensor.enabled);
     }
 
-    // An enemy with a trigger box, a body, and Left/Right/Up/Down markers one unit off.
+    // An enemy with a trigger box, a body, and Left/Right/Up/Down child markers one unit off.
     static EnemySwarm Swarm(float x, float y)
     {
         GameObject e = Scene.Make("Enemy", "Enemy", x, y);
@@ -192,6 +206,7 @@ public class EnemyTests
         EnemySwarm s = e.With<EnemySwarm>();
         s.Left = Scene.Make("L", x: x - 1, y: y).transform; s.Right = Scene.Make("R", x: x + 1, y: y).transform;
         s.Up = Scene.Make("U", x: x, y: y + 1).transform; s.Down = Scene.Make("D", x: x, y: y - 1).transform;
+        foreach (Transform m in new[] { s.Left, s.Right, s.Up, s.Down }) m.parent = e.transform;
         return s;
     }
 
@@ -214,10 +229,13 @@ public class EnemyTests
         Assert.True(at == null && a != null && c.Points < 1);
         Scene.Near(new Vector3(0.8f, 0.8f), a.GetComponent<Rigidbody2D>().velocity);
         Scene.Near(new Vector3(-0.8f, -0.8f), b.GetComponent<Rigidbody2D>().velocity);
+        a.transform.position = new Vector3(5, -5); // its markers go with it: pushed back on x
+        Scene.Run(2);
+        Scene.Near(new Vector3(0.8f, 2.4f), a.GetComponent<Rigidbody2D>().velocity);
         p.transform.position = a.transform.position;
         Scene.Run(1);
         Assert.True(a == null && b == null);
-        Assert.Equal(10.06f, c.Points, 3);
+        Assert.Equal(10.1f, c.Points, 3);
         Assert.Equal("10", c.GetComponent<Text>().text);
     }
 
@@ -230,11 +248,16 @@ public class EnemyTests
         EnemyShipBlue s = ship.With<EnemyShipBlue>();
         s.Left = Scene.Make("L", x: -1).transform; s.Right = Scene.Make("R", x: 1).transform;
         s.Up = Scene.Make("U", y: 1).transform; s.Down = Scene.Make("D", y: -1).transform;
+        foreach (Transform m in new[] { s.Left, s.Right, s.Up, s.Down }) m.parent = ship.transform;
         s.Constant = 100;
         Scene.Run(2);
         Assert.Same(red, s.EnemyN);
         Assert.True(s.Players && s.Rights && s.Downs && !s.Dodge);
         Assert.Equal(0.04f, body.velocity.z, 3);
+        ship.transform.rotation = Quaternion.Euler(0, 0, 180); // its markers turn with it: sides swap
+        Scene.Run(1);
+        Assert.True(s.Lefts && s.Ups && !s.Rights && !s.Downs);
+        ship.transform.rotation = Quaternion.identity;
         player.transform.position = new Vector3(0, 1.5f);
         red.transform.position = new Vector3(-20, 20);
         Scene.Make("Rock", z: 20).With<BoxCollider>().size = new Vector3(20, 20, 1);

@@ -269,6 +269,9 @@ public class SwingTests
         Scene.PointAt(o.transform.position);
         Engine.Step();
         Near(new Vector3(2, 1), h.transform.position); // halfway: 1/60 s x smooth 30
+        Scene.PointAt(new Vector3(-6, -4));
+        Input.SetKey(KeyCode.Mouse0, true);
+        Engine.Step(); // held over empty sky: Hook2 reads a missing hit, throws, and the frame goes on
         Press(o);
         Engine.Step();
         Assert.True(h.Hook && h.Rope.activeSelf && On<DistanceJoint2D>(p));

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -74,7 +73,8 @@ namespace UnityEngine
             objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).ToList();
 
         // Calls the named method (public or not, with 0 or 1 parameter); one that returns an
-        // IEnumerator runs as a coroutine. False when the behaviour has no such method.
+        // IEnumerator runs as a coroutine. False when the behaviour has no such method. An
+        // exception thrown by the script is logged and the frame goes on, as in Unity.
         internal static bool Call(MonoBehaviour mb, string name, object arg = null)
         {
             MethodInfo m = mb.GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
@@ -82,7 +82,7 @@ namespace UnityEngine
             if (m == null) return false;
             object result;
             try { result = m.Invoke(mb, m.GetParameters().Length == 1 ? new[] { arg } : null); }
-            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            catch (TargetInvocationException e) { Debug.LogError(e.InnerException); return true; }
             if (result is IEnumerator routine) StartCoroutine(mb, routine);
             return true;
         }
@@ -96,7 +96,10 @@ namespace UnityEngine
 
         static void Advance(Coroutine co)
         {
-            if (!co.routine.MoveNext()) { coroutines.Remove(co); return; }
+            bool more;
+            try { more = co.routine.MoveNext(); }
+            catch (Exception e) { Debug.LogError(e); more = false; }
+            if (!more) { coroutines.Remove(co); return; }
             co.resumeAt = co.routine.Current is WaitForSeconds wait ? Time.time + wait.seconds : 0;
             co.frame = frame;
             if (!coroutines.Contains(co)) coroutines.Add(co);

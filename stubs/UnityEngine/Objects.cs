@@ -125,9 +125,31 @@ namespace UnityEngine
 
     public class Transform : Component
     {
-        public Vector3 position;
-        public Quaternion rotation = Quaternion.identity;
-        public Transform parent;
+        Transform holder;
+        Vector3 localPosition;
+        Quaternion localRotation = Quaternion.identity;
+
+        // A child keeps its local position and rotation under its parent, so it moves and turns
+        // with it; setting the parent keeps the child's world place at that moment.
+        public Transform parent
+        {
+            get => holder;
+            set { Vector3 p = position; Quaternion r = rotation; holder = value; position = p; rotation = r; }
+        }
+
+        public Vector3 position
+        {
+            get => holder is null ? localPosition : holder.position + holder.rotation * localPosition;
+            set => localPosition = holder is null ? value : Undo(holder.rotation) * (value - holder.position);
+        }
+
+        public Quaternion rotation
+        {
+            get => holder is null ? localRotation : holder.rotation * localRotation;
+            set => localRotation = holder is null ? value : Undo(holder.rotation) * value;
+        }
+
+        static Quaternion Undo(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
 
         public Vector3 up => rotation * Vector3.up;
         public Vector3 right => rotation * Vector3.right;
