@@ -26,8 +26,8 @@ animator.SetBool ("Run", true);
 if (distance < 3.0f) {
 if (attackTime <= 0) {
 Target.SendMessage ("ApplyDammage", theDamage, SendMessageOptions.DontRequireReceiver);
-}
 attackTime = 10;
+}
 }
 attackTime -= Time.deltaTime * attackWait;
 }

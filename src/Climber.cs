@@ -62,7 +62,7 @@ public  virtual void FixedUpdate()
 {
 var newValue = true;
 if (Bonus == newValue) {
-if(Input.GetKeyDown (KeyCode.Mouse1)){
+if(Input.GetKey (KeyCode.Mouse1)){
 if (!Used) {
 var value = this.Velocity;
 var rb2D = Player.GetComponent(typeof(Rigidbody2D)) as Rigidbody2D;
@@ -127,7 +127,7 @@ dis = Hooky+1;
 else if (dis > Hooky) {
 (Player.GetComponent(typeof(DistanceJoint2D)) as DistanceJoint2D).enabled = true;
 if (dis > Hooky+2) {
-(Player.GetComponent(typeof(DistanceJoint2D)) as DistanceJoint2D).distance = (distance - 5)*(-0.1f * Time.deltaTime);
+(Player.GetComponent(typeof(DistanceJoint2D)) as DistanceJoint2D).distance = (Player.GetComponent(typeof(DistanceJoint2D)) as DistanceJoint2D).distance + (dis - 5)*(-0.1f * Time.deltaTime);
 }
 if (dis <= Hooky+2) {
 (Player.GetComponent(typeof(DistanceJoint2D)) as DistanceJoint2D).distance = Hooky;

@@ -9,6 +9,10 @@ private float nextFire;
 public DestoyAd(){
 fireRate = 1;
 }
+public  virtual void Start()
+{
+nextFire = Time.time + fireRate;
+}
 public  virtual void Update()
 {
 if (Time.time > nextFire) {

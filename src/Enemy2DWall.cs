@@ -32,7 +32,6 @@ public class Enemy2DWall : MonoBehaviour
 				this.SwitchTime = (float)1;
 			}
 		}
-		this.SwitchTime -= (float)(Time.deltaTime * this.SwitchSpeed);
 		if (Obstacle == @true)
 		{
 			if (!(((float)this.SwitchTime) > (float)0))

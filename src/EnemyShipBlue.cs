@@ -137,15 +137,17 @@ SwitchTime -= Time.deltaTime * SwitchSpeed;
 public  virtual GameObject Nearest(string searchTag)
 {
 allObjs = GameObject.FindGameObjectsWithTag("EnemyRed");
+if (allObjs.Length == 0) return EnemyN = Player.gameObject; //no red enemy left: the player is the only one to go by
 var distance = Vector3.Distance(allObjs[0].transform.position, transform.position);	
 EnemyN = allObjs[0];
 foreach( GameObject ua in allObjs )
 {	
 var diff = ua.transform.position;
 var current = Vector3.Distance(diff, transform.position);
-if( current <= distance &&  SwitchTime <=0.0f)
+if( current <= distance)
 {
 EnemyN = ua;
+distance = current;
 SwitchTime = 20.0f;
 }
 }

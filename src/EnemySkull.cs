@@ -35,8 +35,8 @@ public class EnemySkull : MonoBehaviour
 			if (!(((float)this.attackTime) > (float)0))
 			{
 				((Component)this.Target).SendMessage(@"ApplyDammage", (object)this.theDamage, SendMessageOptions.DontRequireReceiver);
+				this.attackTime = (float)10;
 			}
-			this.attackTime = (float)10;
 		}
 		if (!(p <= (float)80))
 		{

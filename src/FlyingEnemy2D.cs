@@ -49,8 +49,8 @@ public class FlyingEnemy2D : MonoBehaviour
 			if (!(((float)this.attackTime) > (float)0))
 			{
 				((Component)this.Target).SendMessage(@"ApplyDammage", (object)this.theDamage, SendMessageOptions.DontRequireReceiver);
+				this.attackTime = (float)10;
 			}
-			this.attackTime = (float)10;
 		}
 		if (!(p <= (float)30))
 		{

@@ -65,7 +65,7 @@ public class GrappleDistance3 : MonoBehaviour
 								((Component)this.myTransform).transform.rotation = ((Component)this.leftSide).transform.rotation;
 							}
 						}
-						if (toLeft.magnitude > toCenter.magnitude && toRight.magnitude <= toCenter.magnitude)
+						if (toLeft.magnitude > toCenter.magnitude && toRight.magnitude > toCenter.magnitude)
 						{
 							this.Center = true;
 						}
@@ -95,12 +95,12 @@ public class GrappleDistance3 : MonoBehaviour
 			}
 			if (this.Left == @true)
 			{
-				((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.left * this.jumpForce));
+				((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.left * this.sideForce));
 				this.Left = false;
 			}
 			if (this.Right == @true)
 			{
-				((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.right * this.jumpForce));
+				((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.right * this.sideForce));
 				this.Right = false;
 			}
 		}

@@ -18,7 +18,7 @@ public class GrappleLimit : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (Input.GetKeyDown(KeyCode.Mouse0))
+		if (Input.GetKey(KeyCode.Mouse0))
 		{
 			Plane plane = (Plane)new Plane((Vector3)Vector3.forward, (Vector3)((Component)this).transform.position);
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);

@@ -30,7 +30,7 @@ public class GrapplingHook : MonoBehaviour
 		Ray ray;
 		float distance;
 		RaycastHit hit = default(RaycastHit);
-		if (Input.GetKeyDown(KeyCode.Mouse0))
+		if (Input.GetKey(KeyCode.Mouse0))
 		{
 			plane = (Plane)new Plane((Vector3)Vector3.forward, (Vector3)((Component)this).transform.position);
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);

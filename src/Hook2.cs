@@ -84,7 +84,7 @@ public class Hook2 : MonoBehaviour
         {
             if (!Pause)
             {
-                if (hit1.collider.gameObject.tag == "Obstacle")
+                if (hit1.collider != null && hit1.collider.gameObject.tag == "Obstacle")
                 {
                     Rope.SetActive(true);
                     Hook = true;

@@ -8,7 +8,7 @@ public class HookLaser : MonoBehaviour
     public virtual void Update()
     {
         LineRenderer lazzerLine = (LineRenderer)GetComponent(typeof(LineRenderer));
-        lazzerLine.useWorldSpace = true;
+        lazzerLine.useWorldSpace = false;
         lazzerLine.SetVertexCount(2);
         RaycastHit hit;
 

@@ -19,7 +19,7 @@ public class JetPack : MonoBehaviour
         Rigidbody2D[] array = rigidbodies;
         for (int length = array.Length; num < length; num++)
         {
-            ((Rigidbody2D)GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.up * jumpForce);
+            array[num].AddForce(Vector3.up * jumpForce);
             ((Animation)GetComponent(typeof(Animation))).Play("JetPack");
         }
     }

@@ -57,7 +57,7 @@ public class Parkour3 : MonoBehaviour
 			}
 			return;
 		}
-		if (Physics.Raycast(TriggerBottomFar.transform.position, TriggerBottomFar.transform.forward, out raycastHit2, 1f) && !nearWallHit && Input.GetButton("B"))
+		if (Physics.Raycast(TriggerBottomFar.transform.position, TriggerBottomFar.transform.forward, out raycastHit2, 1f) && !nearWallHit && !isKonging && Input.GetButton("B"))
 		{
 			isKonging = true;
 			isVaulting = false;
@@ -71,7 +71,7 @@ public class Parkour3 : MonoBehaviour
 				transform.position = position;
 			}
 		}
-		if (Physics.Raycast(TriggerBottom.transform.position, TriggerBottom.transform.forward, out raycastHit, 1f) && !farWallHit && Input.GetButton("B"))
+		if (Physics.Raycast(TriggerBottom.transform.position, TriggerBottom.transform.forward, out raycastHit, 1f) && !farWallHit && !isVaulting && Input.GetButton("B"))
 		{
 			isVaulting = true;
 			isKonging = false;

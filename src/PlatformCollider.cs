@@ -25,7 +25,7 @@ public class PlatformCollider : MonoBehaviour
         {
             Plat2D.SetActiveRecursively(false);
         }
-        else
+        else if (dist3D >= dist2D)
         {
             Plat2D.SetActiveRecursively(true);
         }

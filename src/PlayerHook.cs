@@ -29,6 +29,6 @@ public class PlayerHook : MonoBehaviour
 		YourDead.SetActiveRecursively (true); //shows the death stuff
 		Player.GetComponent<StartOver> ().enabled = true; //enables the retry script
 		cameraPlay.SetActiveRecursively (false); //stops the camera from moving
-		Health = 1; //just adds health back for future play throughs
+		Health = 100; //just adds health back for future play throughs
 	}
 }

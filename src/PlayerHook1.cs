@@ -133,7 +133,7 @@ public class PlayerHook1 : MonoBehaviour
 		Ads.SetActive (true);
 		Text.GetComponent<Counter> ().enabled = false;
 		Player.GetComponent<Rigidbody2D> ().isKinematic = true;
-		Health = 1;
+		Health = 100;
 		TheCam.GetComponent<Climber>().enabled = false;
 		Deads = true;
 	}

@@ -152,8 +152,8 @@ public class RightStick : MonoBehaviour
 				}
 				if (!Ups2 == !flag && !Rights2 == !flag && !Rights == !flag && !Up == !flag)
 				{
-					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
-					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
+					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
+					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 				}
 				if (!Downs2 == !flag && !Rights2 == !flag && !Rights == !flag && !Down == !flag)
 				{

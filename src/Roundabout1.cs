@@ -35,8 +35,8 @@ public class RoundAbout1 : MonoBehaviour
 	public bool Down;
 	public bool Center;
 	/// <summary>
-	/// SwitchTime is reset every held frame, then reduced by deltaTime × SwitchSpeed. Only a result
-	/// strictly between 0 and 0.1 lets the flags update.
+	/// SwitchTime is set to 1 on the press frame, then reduced by deltaTime × SwitchSpeed on each
+	/// held frame whose ray hits. Only a result strictly between 0 and 0.1 lets the flags update.
 	/// </summary>
 	public float SwitchTime;
 	public float SwitchSpeed = 15;
@@ -59,7 +59,10 @@ public class RoundAbout1 : MonoBehaviour
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			float enter = 0;
 			RaycastHit hit = default(RaycastHit);
-			SwitchTime = 1;
+			if (Input.GetKeyDown(KeyCode.Mouse0))
+			{
+				SwitchTime = 1;
+			}
 			if (plane.Raycast(ray, out enter))
 			{
 				targetPosition = ray.GetPoint(enter);
@@ -87,9 +90,9 @@ public class RoundAbout1 : MonoBehaviour
 				}
 				myTransform.GetComponent<Gun2D>().enabled = true;
 				SwitchTime -= Time.deltaTime * SwitchSpeed;
-				// With the default SwitchSpeed of 15 and a start value of 1, this block runs only
-				// when deltaTime is between 0.06 and about 0.067 s. After a TheRed hit sets 0.1,
-				// it runs only when deltaTime is under about 0.0067 s.
+				// Example with SwitchSpeed 15 and deltaTime 0.016: SwitchTime goes 0.76, 0.52, 0.28,
+				// 0.04, so the fourth held frame samples the flags. After a TheRed hit sets 0.1, this
+				// frame samples only when deltaTime is under about 0.0067 s.
 				if (Center && !(SwitchTime >= 0.1f) && !(SwitchTime <= 0))
 				{
 					// When the two distances are equal, neither test passes, so the previous flags
@@ -149,8 +152,8 @@ public class RoundAbout1 : MonoBehaviour
 					}
 					if (UpAnchorNear && Rights2 && Rights && MovingUp)
 					{
-						myTransform.GetComponent<RoundLeft>().enabled = true;
-						myTransform.GetComponent<RoundRight>().enabled = false;
+						myTransform.GetComponent<RoundLeft>().enabled = false;
+						myTransform.GetComponent<RoundRight>().enabled = true;
 					}
 					if (Downs2 && Rights2 && Rights && Down)
 					{

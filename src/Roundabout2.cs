@@ -139,8 +139,8 @@ public class RoundAbout2 : MonoBehaviour
 				}
 				if (UpAnchorNear && Rights2 && Rights && MovingUp)
 				{
-					myTransform.GetComponent<RoundLeft>().enabled = true;
-					myTransform.GetComponent<RoundRight>().enabled = false;
+					myTransform.GetComponent<RoundLeft>().enabled = false;
+					myTransform.GetComponent<RoundRight>().enabled = true;
 				}
 				if (Downs2 && Rights2 && Rights && Down)
 				{

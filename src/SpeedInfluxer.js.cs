@@ -37,6 +37,7 @@ public class SpeedInfluxer : MonoBehaviour
 		ParticleSystem.EmissionModule emission = Fire.GetComponent<ParticleSystem>().emission;
 		ParticleSystem.MinMaxCurve rate = emission.rate;
 		rate.constantMax = 0f;
+		emission.rate = rate;
 		// Bands: at 20 and above Power3 shows, from 19 to under 20 Power2, from 17 to under 19
 		// Power1, and below 17 PowU. Exactly one indicator is active each frame.
 		if (!(TotalSpeed < 20))

@@ -42,8 +42,8 @@ public class g : MonoBehaviour
 			if (!(((float)this.attackTime) > (float)0))
 			{
 				((Component)this.Target).SendMessage(@"ApplyDammage", (object)this.theDamage, SendMessageOptions.DontRequireReceiver);
+				this.attackTime = (float)10;
 			}
-			this.attackTime = (float)10;
 		}
 		if (!(d > (float)50))
 		{

@@ -14,7 +14,7 @@ RaycastHit hit;
 hit = new RaycastHit ();
 Ray fwd;
 fwd = Camera.main.ScreenPointToRay(new Vector3(Screen.width*0.5f,Screen.height*0.5f,0));
-if (Input.GetButton("Jump") == newValue) {
+if (Input.GetButtonDown("Jump") == newValue) {
 if (Physics.Raycast (fwd , out hit, 100)) {
 if (hit.collider.gameObject.tag == "Respawn") {
 PlayGame ();

@@ -53,8 +53,8 @@ public class Parkour2 : MonoBehaviour {
 			StartCoroutine( TopStop() ); 
 		}
 	}else{
- 	// Climb needs only the top trigger hit and B held; it does not check IsAtLedgeTop.
- 	if(Physics.Raycast(TriggerTop.transform.position,  TriggerTop.transform.forward, out hit2, 1) && Input.GetButton("B")){
+ 	// Climb needs the top trigger hit, B held and no climb under way; it does not check IsAtLedgeTop.
+ 	if(Physics.Raycast(TriggerTop.transform.position,  TriggerTop.transform.forward, out hit2, 1) && IsClimbing == false && Input.GetButton("B")){
 		
 		IsClimbing = true; 
 			IsKonging = false; 
@@ -66,9 +66,9 @@ public class Parkour2 : MonoBehaviour {
 					StartCoroutine( ClimbRoutine() );
 				}
 	}
-	// On every frame this ray hits with B held, the kong lifts the character 1.4 units at once and
-	// starts another KongRoutine.
-	if(Physics.Raycast(TriggerBottomFar.transform.position,  TriggerBottomFar.transform.forward, out hit2, 1) && IsAtLedgeTop == false && Input.GetButton("B")){
+	// When this ray hits with B held and no kong under way, the kong lifts the character 1.4 units
+	// at once and starts KongRoutine.
+	if(Physics.Raycast(TriggerBottomFar.transform.position,  TriggerBottomFar.transform.forward, out hit2, 1) && IsAtLedgeTop == false && IsKonging == false && Input.GetButton("B")){
 		
 		IsKonging = true; 
 			IsVaulting = false; 
@@ -87,10 +87,9 @@ public class Parkour2 : MonoBehaviour {
 	
 	
 	
-	// The vault block also runs on an earlier IsVaulting: while the bottom ray hits and a vault is
-	// in progress, each frame lifts the character 1.2 units and starts another VaultRoutine even
-	// without B.
-	if(Physics.Raycast(TriggerBottom.transform.position, TriggerBottom.transform.forward, out hit, 1) && IsAtLedgeTop == false ){
+	// While a vault is under way the bottom ray is not checked, so one vault lifts the character
+	// 1.2 units once.
+	if(Physics.Raycast(TriggerBottom.transform.position, TriggerBottom.transform.forward, out hit, 1) && IsAtLedgeTop == false && IsVaulting == false ){
 		if(Input.GetButton("B")){
 		
 			IsVaulting = true; 

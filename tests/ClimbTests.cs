@@ -14,7 +14,7 @@ public class ClimbTests
         GameObject target = Scene.Button("Wall"), menuCam = Scene.Make("MenuCam");
         i spawner = Scene.Make("Spawner").With<i>();
         spawner.cameraMenu = menuCam;
-        spawner.Spawn = Scene.Make("Spawn").transform;
+        spawner.Spawn = Scene.Make("Spawn", "Finish").transform;
         spawner.SpawnGun = Scene.Make("Gun").transform;
         spawner.myTransform = At(2, 3);
         Input.SetButton("Jump", true);
@@ -22,8 +22,11 @@ public class ClimbTests
         Assert.True(menuCam.activeSelf && GameObject.Find("Spawn(Clone)") == null);
 
         target.tag = "Respawn";
-        Engine.Step();
+        Input.SetButton("Jump", false);
+        Input.SetButton("Jump", true);
+        Scene.Run(2); // one press held two frames: one spawn
         Assert.False(menuCam.activeSelf);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("Finish").Length);
         Near(new Vector3(2, 3), GameObject.Find("Spawn(Clone)").transform.position);
         Near(new Vector3(2, 3), GameObject.Find("Gun(Clone)").transform.position);
     }
@@ -84,7 +87,7 @@ public class ClimbTests
         Engine.Step();
         Assert.True(wall == null && body.isKinematic && dead.activeSelf && retry.enabled);
         Assert.False(score.activeSelf || score2.activeSelf || counter.enabled || playCam.activeSelf);
-        Assert.Equal(1, hook.Health);
+        Assert.Equal(100, hook.Health); // full again for the next run
 
         Input.SetKey(KeyCode.Mouse0, true);
         Engine.Step();
@@ -130,7 +133,7 @@ public class ClimbTests
         Assert.True(!h.Play.activeSelf && Time.timeScale == 1);
 
         player.SendMessage("ApplyDammage", 100);
-        Assert.True(h.Deads && h.Menu.activeSelf && h.Score2.activeSelf && h.Ads.activeSelf && body.isKinematic);
+        Assert.True(h.Deads && h.Health == 100 && h.Menu.activeSelf && h.Score2.activeSelf && h.Ads.activeSelf && body.isKinematic);
         Assert.False(joint.enabled || h.PS.activeSelf || follow.enabled || h.Score.activeSelf || counter.enabled);
         Near(new Vector3(-1, 0), player.transform.position);
         Assert.NotNull(GameObject.Find("Boom(Clone)"));

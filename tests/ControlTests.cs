@@ -92,9 +92,11 @@ public class ControlTests
         GameObject p = Scene.Make("Jet");
         Rigidbody2D body = p.With<Rigidbody2D>();
         Animation anim = p.With<Animation>();
-        p.With<JetPack>().rigidbodies = new[] { body, Scene.Make("Other").With<Rigidbody2D>() };
+        Rigidbody2D other = Scene.Make("Other").With<Rigidbody2D>();
+        p.With<JetPack>().rigidbodies = new[] { body, other };
         Scene.Run(2);
-        Assert.Equal(1.6f, body.velocity.y, 3);
+        Assert.Equal(0.8f, body.velocity.y, 3);
+        Assert.Equal(0.8f, other.velocity.y, 3);
         Assert.True(anim.IsPlaying("JetPack"));
     }
 
@@ -147,12 +149,12 @@ public class ControlTests
     [Fact]
     public void J25_Parkour_WalksAndVaultsAtALowWallWithB()
     {
-        Parkour2 p = Runner2(out BoxCollider[] w, out Animation anim, 1);
+        Parkour2 p = Runner2(out BoxCollider[] w, out Animation anim);
         Input.SetButton("B", false);
         Once(w[2]);
         Assert.True(anim.IsPlaying("ParkourWalk") && !p.IsVaulting);
         Input.SetButton("B", true);
-        Once(w[2], 2); // the triggers rise with the runner, over the wall: one lift
+        Once(w[2], 3); // B held three frames while the bottom ray hits: one vault, one lift
         Assert.True(p.IsVaulting && anim.IsPlaying("ParkourVault"));
         Assert.Equal(1.2f, p.transform.position.y, 3);
         Scene.Run(45);
@@ -165,10 +167,10 @@ public class ControlTests
     public void Parkour2_KongLiftsClimbLiftsLateLedgeTopBlocksKongForASecond()
     {
         Parkour2 p = Runner2(out BoxCollider[] w, out Animation anim);
-        Once(w[3]);
+        Once(w[3], 3);
         Assert.True(p.IsKonging && anim.IsPlaying("Kong"));
         Assert.Equal(1.4f, p.transform.position.y, 3);
-        Once(w[0]);
+        Once(w[0], 3);
         Assert.True(p.IsClimbing && !p.IsKonging && anim.IsPlaying("ParkourClimb"));
         Assert.Equal(1.4f, p.transform.position.y, 3);
         Scene.Run(45);
@@ -189,14 +191,14 @@ public class ControlTests
         BoxCollider[] w = Walls(out GameObject[] t, out Animation anim);
         Parkour3 p = anim.gameObject.With<Parkour3>();
         p.TriggerTop = t[0]; p.TriggerTopFar = t[1]; p.TriggerBottom = t[2]; p.TriggerBottomFar = t[3];
-        Once(w[2]);
+        Once(w[2], 3);
         Assert.True(p.isVaulting && anim.IsPlaying("ParkourVault"));
         Assert.Equal(1.3f, p.transform.position.y, 3);
         Once(w[1]);
         Assert.True(p.farWallHit && !p.isVaulting);
         Once(w[2]);
         Assert.Equal(1.3f, p.transform.position.y, 3);
-        Once(w[3]);
+        Once(w[3], 3);
         Assert.True(p.isKonging && anim.IsPlaying("Kong"));
         Assert.Equal(3.2f, p.transform.position.y, 3);
         Once(w[2], 100);

@@ -33,14 +33,13 @@ public class EnemyTests
         FlyingEnemy2D f = fly.With<FlyingEnemy2D>();
         f.Target = p.transform; f.myTransform = f.Spawn = fly.transform; f.rigidbodies = new Rigidbody[0];
         f.LeftSide = f.RightSide = Scene.Make("Side");
-        Scene.Run(5); // the cooldown is set again on every frame in reach
+        Scene.Run(5);
         Assert.Equal(60, p.Health);
         Assert.True(a.GetBool("Run") && !a.GetBool("Walk") && ba.GetBool("Run"));
+        Scene.Run(30); // still in reach: the cooldown ran out on the 35th frame, all four hit again
+        Assert.Equal(20, p.Health);
         At(p, 10, 20);
         At(p, 0.5f); // cooldown 3.7 left
-        Assert.Equal(60, p.Health);
-        At(p, 10, 40);
-        At(p, 0.5f); // all four hit again
         Assert.Equal(20, p.Health);
         At(p, 60);
         Assert.True(a.GetBool("Walk") && !a.GetBool("Run"));
@@ -242,7 +241,8 @@ public class EnemyTests
     [Fact]
     public void J31_ShipAI_TurnsOffTheFartherOneThrustsAndDodges()
     {
-        GameObject player = Scene.Make("Player", "Player", -20, -20), red = Scene.Make("Red", "EnemyRed", 2, 2, 5);
+        GameObject player = Scene.Make("Player", "Player", -20, -20), far = Scene.Make("Far", "EnemyRed", 40, 40);
+        GameObject red = Scene.Make("Red", "EnemyRed", 2, 2, 5), mid = Scene.Make("Mid", "EnemyRed", 30, -30);
         GameObject ship = Scene.Make("Ship");
         Rigidbody body = ship.With<Rigidbody>();
         EnemyShipBlue s = ship.With<EnemyShipBlue>();
@@ -263,6 +263,9 @@ public class EnemyTests
         Scene.Make("Rock", z: 20).With<BoxCollider>().size = new Vector3(20, 20, 1);
         Scene.Run(1);
         Assert.True(s.Enemies && s.Rights && s.Ups && !s.Downs && s.Dodge);
+        Object.Destroy(red); Object.Destroy(far); Object.Destroy(mid);
+        Scene.Run(2); // no red enemy left: the player is all it goes by
+        Assert.True(s.EnemyN == player && s.Players);
     }
 
     [Fact]

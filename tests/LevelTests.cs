@@ -183,6 +183,9 @@ public class LevelTests
         Input.SetKey(KeyCode.Mouse0, false);
         Scene.Run(1);
         Assert.True(c.Plat2D.activeSelf);
+        c.transform.position = new Vector3(3, 0); // nearer To3D
+        Scene.Run(1);
+        Assert.False(c.Plat2D.activeSelf);
     }
 
     [Fact]

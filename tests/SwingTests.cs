@@ -69,7 +69,8 @@ public class SwingTests
         Scene.MainCamera();
         GameObject o = Scene.Button("Obstacle", 0, 3), red = Scene.Button("TheRed", 0, -3), p = Swinger(2, 1, -3, -2);
         RoundAbout1 r = Swing<RoundAbout1>(p);
-        Press(o, 0.062f);
+        Press(o, 0.016f);
+        for (int k = 0; k < 3; k++) Step(0.016f); // SwitchTime 0.76, 0.52, 0.28, 0.04: sampled
         Assert.True(On<DistanceJoint2D>(p) && r.Rope.activeSelf && r.Center && On<Gun2D>(p));
         Assert.True(On<RoundRight>(p) && !On<RoundLeft>(p)); // up near, right side, moving left and down
         Scene.PointAt(red.transform.position);
@@ -95,7 +96,7 @@ public class SwingTests
         Scene.MainCamera();
         GameObject o = Scene.Button("Obstacle", 0, 3), p = Swinger(0, 0);
         Swing<RoundAbout1>(p);
-        const string want = "LLRLLRLRRLRLLRLR"; // anchor up/down x side L/R x moving L/R x moving up/down
+        const string want = "LLRLLRRRRLRLLRLR"; // anchor up/down x side L/R x moving L/R x moving up/down
         int k = 0;
         foreach (float y in new[] { 1f, -1f }) foreach (float x in new[] { -2f, 2f })
         foreach (float vx in new[] { -3f, 3f }) foreach (float vy in new[] { 2f, -2f })
@@ -124,7 +125,7 @@ public class SwingTests
         Assert.True(r.IN && r.Point == ob.transform);
         Press(point2, 0.062f);
         Assert.True(r.UPZ2 && On<DistanceJoint2D>(p) && r.Rope.activeSelf && r.Center && On<Gun2D>(p));
-        Assert.True(On<RoundLeft>(p) && !On<RoundRight>(p)); // up near, right side, moving right and up
+        Assert.True(On<RoundRight>(p) && !On<RoundLeft>(p)); // up near, right side, moving right and up
         red.transform.position = p.transform.position;
         Step();
         Assert.True(r.UPZ && On<RoundUp>(p));
@@ -132,13 +133,13 @@ public class SwingTests
         Step();
         Assert.False(r.UPZ || On<RoundUp>(p));
         Release();
-        Assert.False(On<DistanceJoint2D>(p) || r.Rope.activeSelf || r.Center || On<Gun2D>(p) || On<RoundLeft>(p));
+        Assert.False(On<DistanceJoint2D>(p) || r.Rope.activeSelf || r.Center || On<Gun2D>(p) || On<RoundRight>(p));
     }
 
     [Fact]
     public void J13_SpaceSwing_HooksOnTrigger_SwingsLetsGoBeyondApart()
     {
-        GameObject p = Swinger(2, 1, -3, 2), hook = Scene.Make("Hook", x: 9, active: false), ob = Scene.Make("Ob", "Obstacle", 2, 1.5f);
+        GameObject p = Swinger(2, 1, 3, 2), hook = Scene.Make("Hook", x: 9, active: false), ob = Scene.Make("Ob", "Obstacle", 2, 1.5f);
         p.With<BoxCollider2D>();
         ob.With<BoxCollider2D>().isTrigger = true;
         RoundAbout2 r = Swing<RoundAbout2>(p);
@@ -149,10 +150,10 @@ public class SwingTests
         Input.SetKey(KeyCode.Space, true);
         Step(0.062f);
         Assert.True(On<Gun2D>(p) && On<DistanceJoint2D>(p) && r.Rope.activeSelf);
-        Assert.True(On<RoundLeft>(p) && !On<RoundRight>(p)); // up near, right side, moving left and up
+        Assert.True(On<RoundRight>(p) && !On<RoundLeft>(p)); // up near, right side, moving right and up
         Input.SetKey(KeyCode.Space, false);
         Step();
-        Assert.True(r.Center && !On<DistanceJoint2D>(p) && !r.Rope.activeSelf && !On<RoundLeft>(p) && !On<Gun2D>(p));
+        Assert.True(r.Center && !On<DistanceJoint2D>(p) && !r.Rope.activeSelf && !On<RoundRight>(p) && !On<Gun2D>(p));
         Input.SetKey(KeyCode.Space, true);
         Step();
         Assert.True(On<DistanceJoint2D>(p)); // Center outlived the release
@@ -198,9 +199,16 @@ public class SwingTests
         Input.SetKey(KeyCode.Mouse1, true);
         c.Bonus = true;
         body.velocity = new Vector2(5, -3);
-        Step();
+        Engine.Step(1 / 60f); // the press frame has no physics step
+        Engine.Step(1 / 60f);
         Near(new Vector3(0, 16), body.velocity);
         Assert.False(c.Rope.activeSelf || joint.enabled);
+        p.transform.position = new Vector3(3, -5); // 9 from the near obstacle, at rest
+        body.velocity = new Vector2(0, 0);
+        Step();
+        Input.SetKey(KeyCode.Mouse0, true);
+        Step();
+        Assert.Equal(4.492f, joint.distance, 3); // bonus reel-in: (9 - 5) x 0.1 x 0.02 shorter
     }
 
     [Fact]
@@ -212,7 +220,10 @@ public class SwingTests
         c.enabled = false;
         SpeedInfluxer s = Gauge(p, cam);
         s.MAX = 30; s.Plus = 1;
+        ParticleSystem.EmissionModule fire = s.Fire.GetComponent<ParticleSystem>().emission;
+        fire.rate = new ParticleSystem.MinMaxCurve { constantMax = 10 };
         Engine.Step();
+        Assert.Equal(0, fire.rate.constantMax);
         Assert.True(s.Power3.activeSelf && !s.PowU.activeSelf);
         Assert.Equal(17, s.TargetSpeed, 3);
         Assert.Equal(17, c.Velocity, 3);
@@ -271,7 +282,11 @@ public class SwingTests
         Near(new Vector3(2, 1), h.transform.position); // halfway: 1/60 s x smooth 30
         Scene.PointAt(new Vector3(-6, -4));
         Input.SetKey(KeyCode.Mouse0, true);
-        Engine.Step(); // held over empty sky: Hook2 reads a missing hit, throws, and the frame goes on
+        System.IO.TextWriter stderr = System.Console.Error, log = new System.IO.StringWriter();
+        System.Console.SetError(log);
+        Engine.Step(); // held over empty sky: nothing to hook, no error
+        System.Console.SetError(stderr);
+        Assert.True(log.ToString() == "" && !h.Hook);
         Press(o);
         Engine.Step();
         Assert.True(h.Hook && h.Rope.activeSelf && On<DistanceJoint2D>(p));
@@ -304,7 +319,7 @@ public class SwingTests
         Assert.True(g.Hook && line.enabled);
         Near(new Vector3(2, 0.5f), g.transform.position); // halfway to the clicked point
         Engine.Step();
-        Near(new Vector3(2, 0.5f), g.transform.position);
+        Near(new Vector3(3, 1.25f), g.transform.position); // and half the rest while held
         Release();
         Assert.False(g.Hook || line.enabled);
         Near(new Vector3(0, -1), g.transform.position);
@@ -316,7 +331,7 @@ public class SwingTests
     public void J18_GrappleVariants_JointGunForceSideBoostLimitSwitch()
     {
         Camera cam = Scene.MainCamera();
-        GameObject o = Scene.Button("Obstacle", 3, 0), p1 = Swinger(0, 0), p2 = Swinger(0, 0), p3 = Swinger(0, 0);
+        GameObject o = Scene.Button("Obstacle", 3, 0), p1 = Swinger(0, 0), p2 = Swinger(0, 0), p3 = Swinger(3, 0);
         Transform Gun() { Gun2D g = Scene.Make("Gun").With<Gun2D>(); g.Spawn = o.transform; g.enabled = false; return g.transform; }
         GrappleTooFar far = p1.With<GrappleTooFar>();
         GrappleDistance close = p1.With<GrappleDistance>();
@@ -337,10 +352,11 @@ public class SwingTests
         Assert.True(far.enabled && !close.enabled && !slow.close);
         Press(o);
         for (int k = 0; k < 3; k++) Assert.True(On<DistanceJoint2D>(players[k]) && On<Gun2D>(guns[k]), $"grapple {k + 1}");
-        Assert.True(d2.XFar && !d2.XClose && !d2.XMiddle && !d2.YClose && !d2.YMiddle && !d2.YFar && d3.Center);
+        Assert.True(d2.XFar && !d2.XClose && !d2.XMiddle && !d2.YClose && !d2.YMiddle && !d2.YFar && d3.Center); // the cursor is on p3
         Assert.Equal(Quaternion.Euler(0, 0, 30), p3.transform.rotation); // as the nearer side
         Near(new Vector3(1.5f, -1), limit.transform.position);
         Step();
+        Near(new Vector3(2.4f, -0.4f), limit.transform.position); // held: 0.02 x 30 of the rest
         Near(new Vector3(0.8f, 0), Body(p2).velocity); // far right: pushed right
         Release();
         for (int k = 0; k < 3; k++) Assert.False(On<DistanceJoint2D>(players[k]) || On<Gun2D>(guns[k]), $"grapple {k + 1}");
@@ -376,7 +392,7 @@ public class SwingTests
         LineRenderer beam = hook.With<LineRenderer>();
         hook.With<HookLaser>();
         Press(o);
-        Assert.True(line.enabled && !line.useWorldSpace && beam.useWorldSpace);
+        Assert.True(line.enabled && !line.useWorldSpace && !beam.useWorldSpace);
         Near(new Vector3(4, 2, 1), line.GetPosition(1));
         Near(new Vector3(0, 0, 4.5f), beam.GetPosition(1));
         Release();

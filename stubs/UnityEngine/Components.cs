@@ -126,8 +126,14 @@ namespace UnityEngine
 
     public class ParticleSystem : Component
     {
-        public EmissionModule emission;
-        public struct EmissionModule { public MinMaxCurve rate; }
+        MinMaxCurve rate;
+        // As in Unity, the module is a handle: a rate set through any copy of it reaches the system.
+        public EmissionModule emission => new EmissionModule { system = this };
+        public struct EmissionModule
+        {
+            internal ParticleSystem system;
+            public MinMaxCurve rate { get => system.rate; set => system.rate = value; }
+        }
         public struct MinMaxCurve { public float constantMax; }
     }
 

@@ -22,7 +22,7 @@ namespace UnityEngine
             objects.Clear(); destroys.Clear(); coroutines.Clear(); touching.Clear();
             gathered = 0; frame = 0;
             Time.time = Time.deltaTime = 0; Time.timeScale = 1;
-            Input.held.Clear(); Input.pressed.Clear(); Input.axes.Clear(); Input.buttons.Clear();
+            Input.held.Clear(); Input.pressed.Clear(); Input.axes.Clear(); Input.buttons.Clear(); Input.buttonsPressed.Clear();
             Input.mousePosition = Vector3.zero;
             PlayerPrefs.floats.Clear();
             Screen.width = 800; Screen.height = 600;
@@ -64,7 +64,7 @@ namespace UnityEngine
 
             foreach (var entry in destroys.ToList())
                 if (Time.time + 1e-4f >= entry.at) { destroys.Remove(entry); Remove(entry.obj); }
-            Input.pressed.Clear();
+            Input.pressed.Clear(); Input.buttonsPressed.Clear();
         }
 
         static bool Runs(MonoBehaviour mb) => mb.enabled && !mb.destroyed && mb.gameObject.activeInHierarchy;

@@ -17,12 +17,13 @@ namespace UnityEngine
     {
         internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), pressed = new HashSet<KeyCode>();
         internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
-        internal static readonly HashSet<string> buttons = new HashSet<string>();
+        internal static readonly HashSet<string> buttons = new HashSet<string>(), buttonsPressed = new HashSet<string>();
         public static Vector3 mousePosition { get; set; }
 
         public static bool GetKey(KeyCode key) => held.Contains(key);
         public static bool GetKeyDown(KeyCode key) => pressed.Contains(key);
         public static bool GetButton(string name) => buttons.Contains(name);
+        public static bool GetButtonDown(string name) => buttonsPressed.Contains(name);
         public static float GetAxis(string name) => axes.TryGetValue(name, out float v) ? v : 0;
 
         // The host's part: what devices do in Unity.
@@ -31,7 +32,7 @@ namespace UnityEngine
             if (down && held.Add(key)) pressed.Add(key);
             if (!down) held.Remove(key);
         }
-        public static void SetButton(string name, bool down) { if (down) buttons.Add(name); else buttons.Remove(name); }
+        public static void SetButton(string name, bool down) { if (down && buttons.Add(name)) buttonsPressed.Add(name); if (!down) buttons.Remove(name); }
         public static void SetAxis(string name, float value) => axes[name] = value;
     }
 
