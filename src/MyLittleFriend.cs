@@ -134,7 +134,7 @@ public class MyLittleFriend : MonoBehaviour
             }
             if (!((bool)(num12 >= (float)4)))
             {
-                P3 = true;
+                P1 = true;
                 P10 = false;
             }
         }

@@ -129,25 +129,25 @@ public class LevelTests
     }
 
     [Fact]
-    public void MyLittleFriend_PathStepsOnLoopsFromTenToThreeAndResetsFar()
+    public void MyLittleFriend_PathStepsOnLoopsFromTenToOneAndResetsFar()
     {
         MyLittleFriend f = Scene.Make("Friendly").With<MyLittleFriend>();
         void Set(string field, float x) => typeof(MyLittleFriend).GetField(field).SetValue(f, Scene.Make(field, x: x).transform);
         for (int i = 1; i <= 10; i++) Set("Path" + i, 10 * i);
-        for (int i = 1; i <= 4; i++) Set("Path1" + i + "In", -i);
+        for (int i = 1; i <= 4; i++) { Set("Path1" + i + "In", -i); Set("Path2" + i + "In", -10 - i); }
         Set("Friend", 100); Set("Friend2", 0); Set("Spawn", 0); Set("Player", 105);
         f.Friend.gameObject.With<Rigidbody2D>();
         f.P10 = true;
         Scene.Run(1);
-        Assert.True(f.P3 && !f.P10);
-        Assert.Equal(30, f.Spawn.position.x);
-        f.Friend.position = f.Player.position = f.Path3.position;
+        Assert.True(f.P1 && !f.P10);
+        Assert.Equal(-4, f.Spawn.position.x);
+        f.Friend.position = f.Player.position = f.Path1.position;
         Scene.Run(1);
-        Assert.True(f.P4 && !f.P3);
-        Assert.Equal(40, f.Spawn.position.x);
+        Assert.True(f.P2 && !f.P1);
+        Assert.Equal(-14, f.Spawn.position.x);
         f.Player.position = new Vector3(500, 0);
         Scene.Run(1);
-        Assert.True(f.P1 && !f.P4);
+        Assert.True(f.P1 && !f.P2);
         Assert.Equal(10, f.Friend.position.x);
         Assert.Equal(-4, f.Spawn.position.x);
     }
