@@ -22,26 +22,25 @@ public class Enemy2DD : MonoBehaviour
 
 	public Enemy2DD()
 	{
-		SwitchSpeed = (float)15;
+		SwitchSpeed = 15;
 	}
 
 	public virtual void Update()
 	{
-		bool @true = true;
-		if (!(bool)grounded)
+		if (!grounded)
 		{
-			if (!(((float)this.SwitchTime) > (float)0))
+			if (!(this.SwitchTime > 0))
 			{
-				((Component)this).transform.Rotate((float)0, (float)180, (float)0);
-				this.SwitchTime = (float)1;
-				((Component)this).transform.Translate((Vector3.back * this.speed));
+				transform.Rotate(0, 180, 0);
+				this.SwitchTime = 1;
+				transform.Translate(Vector3.back * this.speed);
 			}
 		}
-		if (grounded == @true)
+		if (grounded)
 		{
-			((Component)this).transform.Translate((Vector3.forward * this.speed));
+			transform.Translate(Vector3.forward * this.speed);
 		}
-		this.SwitchTime -= (float)(Time.deltaTime * this.SwitchSpeed);
+		this.SwitchTime -= Time.deltaTime * this.SwitchSpeed;
 	}
 
 	public virtual void OnCollisionStay(Collision collision)
@@ -53,7 +52,7 @@ public class Enemy2DD : MonoBehaviour
 		}
 		if (collision.gameObject.tag == "Player")
 		{
-			((Component)this).transform.Rotate((float)0, (float)180, (float)0);
+			transform.Rotate(0, 180, 0);
 		}
 	}
 

@@ -14,20 +14,20 @@ public class Enemy2DDamage : MonoBehaviour
 
 	public Enemy2DDamage()
 	{
-		health = (float)100;
-		theDamage = (int)10;
+		health = 100;
+		theDamage = 10;
 	}
 
 	public virtual void Start()
 	{
-		this.Target = (GameObject)GameObject.FindGameObjectWithTag(@"Player");
+		this.Target = GameObject.FindGameObjectWithTag("Player");
 	}
 
 	public virtual void OnCollisionEnter2D(Collision2D coll)
 	{
 		if (coll.gameObject.tag == "Player")
 		{
-			this.Target.SendMessage(@"ApplyDammage", (object)this.theDamage, SendMessageOptions.DontRequireReceiver);
+			this.Target.SendMessage("ApplyDammage", this.theDamage, SendMessageOptions.DontRequireReceiver);
 		}
 	}
 

@@ -18,18 +18,18 @@ public class Enemy2DSlowDown : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float p = Vector3.Distance(this.Target.position, this.myTransform.position);
-		if (!(p <= (float)5))
+		float distance = Vector3.Distance(this.Target.position, this.myTransform.position);
+		if (!(distance <= 5))
 		{
 			this.close = false;
-			((GrappleTooFar)((Component)this.myTransform).GetComponent(typeof(GrappleTooFar))).enabled = true;
-			((GrappleDistance)((Component)this.myTransform).GetComponent(typeof(GrappleDistance))).enabled = false;
+			((GrappleTooFar)this.myTransform.GetComponent(typeof(GrappleTooFar))).enabled = true;
+			((GrappleDistance)this.myTransform.GetComponent(typeof(GrappleDistance))).enabled = false;
 		}
-		if (!(p >= (float)5))
+		if (!(distance >= 5))
 		{
 			this.close = true;
-			((GrappleTooFar)((Component)this.myTransform).GetComponent(typeof(GrappleTooFar))).enabled = false;
-			((GrappleDistance)((Component)this.myTransform).GetComponent(typeof(GrappleDistance))).enabled = true;
+			((GrappleTooFar)this.myTransform.GetComponent(typeof(GrappleTooFar))).enabled = false;
+			((GrappleDistance)this.myTransform.GetComponent(typeof(GrappleDistance))).enabled = true;
 		}
 	}
 

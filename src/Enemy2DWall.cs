@@ -18,38 +18,37 @@ public class Enemy2DWall : MonoBehaviour
 
 	public Enemy2DWall()
 	{
-		SwitchSpeed = (float)15;
+		SwitchSpeed = 15;
 	}
 
 	public virtual void Update()
 	{
-		bool @true = true;
-		if (Wallz == @true)
+		if (Wallz)
 		{
-			if (!(((float)this.SwitchTime) > (float)0))
+			if (!(this.SwitchTime > 0))
 			{
-				((Component)this.Enemy).transform.Rotate((float)0, (float)180, (float)0);
-				this.SwitchTime = (float)1;
+				this.Enemy.transform.Rotate(0, 180, 0);
+				this.SwitchTime = 1;
 			}
 		}
-		if (Obstacle == @true)
+		if (Obstacle)
 		{
-			if (!(((float)this.SwitchTime) > (float)0))
+			if (!(this.SwitchTime > 0))
 			{
-				((Component)this.Enemy).transform.Rotate((float)0, (float)180, (float)0);
-				this.SwitchTime = (float)1;
+				this.Enemy.transform.Rotate(0, 180, 0);
+				this.SwitchTime = 1;
 			}
 		}
-		this.SwitchTime -= (float)(Time.deltaTime * this.SwitchSpeed);
+		this.SwitchTime -= Time.deltaTime * this.SwitchSpeed;
 	}
 
 	public virtual void OnTriggerEnter(Collider coll)
 	{
-		if (((Component)coll).gameObject.tag == "Wall")
+		if (coll.gameObject.tag == "Wall")
 		{
 			this.Wallz = true;
 		}
-		if (((Component)coll).gameObject.tag == "Obstacle")
+		if (coll.gameObject.tag == "Obstacle")
 		{
 			this.Obstacle = true;
 		}

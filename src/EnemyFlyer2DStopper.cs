@@ -16,26 +16,25 @@ public class EnemyFlyer2DStopper : MonoBehaviour
 
 	public EnemyFlyer2DStopper()
 	{
-		SwitchSpeed = (float)15;
+		SwitchSpeed = 15;
 	}
 
 	public virtual void Update()
 	{
-		bool @true = true;
-		if (Roof == @true)
+		if (Roof)
 		{
-			if (!(((float)this.SwitchTime) > (float)0))
+			if (!(this.SwitchTime > 0))
 			{
-				((FlyingEnemy2D)((Component)this.Enemy).GetComponent(typeof(FlyingEnemy2D))).enabled = false;
-				this.SwitchTime = (float)1;
+				((FlyingEnemy2D)this.Enemy.GetComponent(typeof(FlyingEnemy2D))).enabled = false;
+				this.SwitchTime = 1;
 			}
 		}
-		this.SwitchTime -= (float)(Time.deltaTime * this.SwitchSpeed);
+		this.SwitchTime -= Time.deltaTime * this.SwitchSpeed;
 	}
 
 	public virtual void OnTriggerEnter(Collider coll)
 	{
-		if (((Component)coll).gameObject.tag == "Obstacle")
+		if (coll.gameObject.tag == "Obstacle")
 		{
 			this.Roof = true;
 		}
@@ -44,7 +43,7 @@ public class EnemyFlyer2DStopper : MonoBehaviour
 	public virtual void OnTriggerExit()
 	{
 		this.Roof = false;
-		((FlyingEnemy2D)((Component)this.Enemy).GetComponent(typeof(FlyingEnemy2D))).enabled = true;
+		((FlyingEnemy2D)this.Enemy.GetComponent(typeof(FlyingEnemy2D))).enabled = true;
 	}
 
 	public virtual void Main()

@@ -24,21 +24,20 @@ public class EnemyFlyerHelp : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider coll)
 	{
-		bool @true = true;
-		if (((Component)coll).gameObject.tag == "Wall")
+		if (coll.gameObject.tag == "Wall")
 		{
 			this.Hit = true;
-			if (this.Weapon01.active == @true)
+			if (this.Weapon01.active)
 			{
 				this.Weapon01.SetActiveRecursively(false);
 				this.Weapon02.SetActiveRecursively(true);
-				((Component)this.myTransform).transform.rotation = ((Component)this.RightSide).transform.rotation;
+				this.myTransform.transform.rotation = this.RightSide.transform.rotation;
 			}
 			else 
 			{
 				this.Weapon01.SetActiveRecursively(true);
 				this.Weapon02.SetActiveRecursively(false);
-				((Component)this.myTransform).transform.rotation = ((Component)this.LeftSide).transform.rotation;
+				this.myTransform.transform.rotation = this.LeftSide.transform.rotation;
 			}
 		}
 	}

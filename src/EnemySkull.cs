@@ -22,39 +22,37 @@ public class EnemySkull : MonoBehaviour
 
 	public EnemySkull()
 	{
-		theDamage = (int)10;
-		attackWait = (float)15;
-		health = (float)100;
+		theDamage = 10;
+		attackWait = 15;
+		health = 100;
 	}
 
 	public virtual void Update()
 	{
-		float p = Vector3.Distance(((Component)this.Target).transform.position, ((Component)this.myTransform).transform.position);
-		if (!(p >= (float)1))
+		float distance = Vector3.Distance(this.Target.transform.position, this.myTransform.transform.position);
+		if (!(distance >= 1))
 		{
-			if (!(((float)this.attackTime) > (float)0))
+			if (!(this.attackTime > 0))
 			{
-				((Component)this.Target).SendMessage(@"ApplyDammage", (object)this.theDamage, SendMessageOptions.DontRequireReceiver);
-				this.attackTime = (float)10;
+				this.Target.SendMessage("ApplyDammage", this.theDamage, SendMessageOptions.DontRequireReceiver);
+				this.attackTime = 10;
 			}
 		}
-		if (!(p <= (float)80))
+		if (!(distance <= 80))
 		{
-			Rigidbody[] farBodies = this.rigidbodies;
-			for (int i = 0; i < farBodies.Length; i++)
+			foreach (Rigidbody body in this.rigidbodies)
 			{
-				farBodies[i].isKinematic = false;
+				body.isKinematic = false;
 			}
 		}
-		if (!(p >= (float)20))
+		if (!(distance >= 20))
 		{
-			Rigidbody[] nearBodies = this.rigidbodies;
-			for (int i = 0; i < nearBodies.Length; i++)
+			foreach (Rigidbody body in this.rigidbodies)
 			{
-				nearBodies[i].isKinematic = true;
+				body.isKinematic = true;
 			}
 		}
-		this.attackTime -= (float)(Time.deltaTime * this.attackWait);
+		this.attackTime -= Time.deltaTime * this.attackWait;
 	}
 
 	public virtual void ApplyDamage(float dmg)

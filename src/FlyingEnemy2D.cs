@@ -34,55 +34,53 @@ public class FlyingEnemy2D : MonoBehaviour
 
 	public FlyingEnemy2D()
 	{
-		SwitchSpeed = (float)15;
-		jumpForce = (float)20;
-		theDamage = (int)10;
-		attackWait = (float)15;
-		health = (float)100;
+		SwitchSpeed = 15;
+		jumpForce = 20;
+		theDamage = 10;
+		attackWait = 15;
+		health = 100;
 	}
 
 	public virtual void Update()
 	{
-		float p = Vector3.Distance(((Component)this.Target).transform.position, ((Component)this.myTransform).transform.position);
-		if (!(p >= (float)1))
+		float distance = Vector3.Distance(this.Target.transform.position, this.myTransform.transform.position);
+		if (!(distance >= 1))
 		{
-			if (!(((float)this.attackTime) > (float)0))
+			if (!(this.attackTime > 0))
 			{
-				((Component)this.Target).SendMessage(@"ApplyDammage", (object)this.theDamage, SendMessageOptions.DontRequireReceiver);
-				this.attackTime = (float)10;
+				this.Target.SendMessage("ApplyDammage", this.theDamage, SendMessageOptions.DontRequireReceiver);
+				this.attackTime = 10;
 			}
 		}
-		if (!(p <= (float)30))
+		if (!(distance <= 30))
 		{
 			this.RightSide.SetActive(true);
 			this.LeftSide.SetActive(false);
-			((Component)this).transform.position = ((Component)this.Spawn).transform.position;
-			Rigidbody[] farBodies = this.rigidbodies;
-			for (int i = 0; i < farBodies.Length; i++)
+			transform.position = this.Spawn.transform.position;
+			foreach (Rigidbody body in this.rigidbodies)
 			{
-				farBodies[i].isKinematic = true;
+				body.isKinematic = true;
 			}
 		}
-		if (!(p >= (float)30))
+		if (!(distance >= 30))
 		{
-			Rigidbody[] nearBodies = this.rigidbodies;
-			for (int i = 0; i < nearBodies.Length; i++)
+			foreach (Rigidbody body in this.rigidbodies)
 			{
-				nearBodies[i].isKinematic = false;
+				body.isKinematic = false;
 			}
 		}
-		if (!(((float)this.SwitchTime) > (float)0))
+		if (!(this.SwitchTime > 0))
 		{
 			this.Fly();
-			this.SwitchTime = (float)1;
+			this.SwitchTime = 1;
 		}
-		this.SwitchTime -= (float)(Time.deltaTime * this.SwitchSpeed);
-		this.attackTime -= (float)(Time.deltaTime * this.attackWait);
+		this.SwitchTime -= Time.deltaTime * this.SwitchSpeed;
+		this.attackTime -= Time.deltaTime * this.attackWait;
 	}
 
 	public virtual void Fly()
 	{
-		((Rigidbody)((Component)this).GetComponent(typeof(Rigidbody))).AddForce((Vector3.up * this.jumpForce));
+		((Rigidbody)GetComponent(typeof(Rigidbody))).AddForce(Vector3.up * this.jumpForce);
 	}
 
 	public virtual void ApplyDamage(float dmg)

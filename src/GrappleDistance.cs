@@ -28,9 +28,9 @@ public class GrappleDistance : MonoBehaviour
 
 	public GrappleDistance()
 	{
-		jumpForce = (float)40;
-		sideForce = (float)40;
-		boostForce = (float)40;
+		jumpForce = 40;
+		sideForce = 40;
+		boostForce = 40;
 	}
 
 	public virtual void Main()

@@ -62,109 +62,109 @@ public class GrappleDistance2 : MonoBehaviour
 
 	public GrappleDistance2()
 	{
-		CloseXForce = (float)40;
-		MiddleXForce = (float)40;
-		FarXForce = (float)40;
-		CloseYForce = (float)40;
-		MiddleYForce = (float)40;
-		FarYForce = (float)40;
+		CloseXForce = 40;
+		MiddleXForce = 40;
+		FarXForce = 40;
+		CloseYForce = 40;
+		MiddleYForce = 40;
+		FarYForce = 40;
 	}
 
 	public virtual void Update()
 	{
-		Vector3 toLeftFar = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.leftFar.position));
-		Vector3 toLeftMiddle = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.leftMiddle.position));
-		Vector3 toLeftClose = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.leftClose.position));
-		Vector3 toRightFar = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.rightFar.position));
-		Vector3 toRightMiddle = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.rightMiddle.position));
-		Vector3 toRightClose = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.rightClose.position));
-		Vector3 toTopFar = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.topFar.position));
-		Vector3 toTopMiddle = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.topMiddle.position));
-		Vector3 toTopClose = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.topClose.position));
-		Vector3 toBottomFar = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.BottomFar.position));
-		Vector3 toBottomMiddle = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.BottomMiddle.position));
-		Vector3 toBottomClose = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.BottomClose.position));
-		Vector3 toSelf = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(((Component)this.myTransform).transform.position));
+		Vector3 toLeftFar = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.leftFar.position);
+		Vector3 toLeftMiddle = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.leftMiddle.position);
+		Vector3 toLeftClose = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.leftClose.position);
+		Vector3 toRightFar = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.rightFar.position);
+		Vector3 toRightMiddle = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.rightMiddle.position);
+		Vector3 toRightClose = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.rightClose.position);
+		Vector3 toTopFar = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.topFar.position);
+		Vector3 toTopMiddle = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.topMiddle.position);
+		Vector3 toTopClose = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.topClose.position);
+		Vector3 toBottomFar = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.BottomFar.position);
+		Vector3 toBottomMiddle = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.BottomMiddle.position);
+		Vector3 toBottomClose = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.BottomClose.position);
+		Vector3 toSelf = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.myTransform.transform.position);
 		RaycastHit hit = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (Input.GetKey(KeyCode.Mouse0))
 		{
-			if (Physics.Raycast(ray, out hit, (float)100))
+			if (Physics.Raycast(ray, out hit, 100))
 			{
 				if (Input.GetKeyDown(KeyCode.Mouse0))
 				{
-					if (((Component)hit.collider).gameObject.tag == "Obstacle")
+					if (hit.collider.gameObject.tag == "Obstacle")
 					{
-						((DistanceJoint2D)((Component)this.myTransform).GetComponent(typeof(DistanceJoint2D))).enabled = true;
+						((DistanceJoint2D)this.myTransform.GetComponent(typeof(DistanceJoint2D))).enabled = true;
 						if (!(toSelf.magnitude <= toLeftClose.magnitude) && toLeftClose.magnitude < toLeftMiddle.magnitude && toLeftClose.magnitude < toRightClose.magnitude)
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.left * this.CloseXForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.left * this.CloseXForce);
 							this.XClose = true;
 						}
 						if (!(toSelf.magnitude <= toRightClose.magnitude) && toRightClose.magnitude < toRightMiddle.magnitude && toRightClose.magnitude < toLeftClose.magnitude)
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.right * this.CloseXForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.right * this.CloseXForce);
 							this.XClose = true;
 						}
 						if (!(toLeftMiddle.magnitude >= toLeftFar.magnitude) && toLeftMiddle.magnitude < toLeftClose.magnitude)
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.left * this.MiddleXForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.left * this.MiddleXForce);
 							this.XMiddle = true;
 						}
 						if (!(toRightMiddle.magnitude >= toRightFar.magnitude) && toRightMiddle.magnitude < toRightClose.magnitude)
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.right * this.MiddleXForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.right * this.MiddleXForce);
 							this.XMiddle = true;
 						}
 						if (!(toLeftFar.magnitude >= toLeftMiddle.magnitude))
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.left * this.FarXForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.left * this.FarXForce);
 							this.XFar = true;
 						}
 						if (!(toRightFar.magnitude >= toRightMiddle.magnitude))
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.right * this.FarXForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.right * this.FarXForce);
 							this.XFar = true;
 						}
 						if (!(toTopClose.magnitude >= toTopMiddle.magnitude) && toTopClose.magnitude < toBottomClose.magnitude)
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.up * this.CloseYForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.up * this.CloseYForce);
 							this.YClose = true;
 						}
 						if (!(toBottomClose.magnitude >= toBottomMiddle.magnitude) && toBottomClose.magnitude < toTopClose.magnitude)
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.down * this.CloseYForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.down * this.CloseYForce);
 							this.YClose = true;
 						}
 						if (!(toTopMiddle.magnitude >= toTopFar.magnitude) && toTopMiddle.magnitude < toTopClose.magnitude)
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.up * this.MiddleYForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.up * this.MiddleYForce);
 							this.YMiddle = true;
 						}
 						if (!(toBottomMiddle.magnitude >= toBottomFar.magnitude) && toBottomMiddle.magnitude < toBottomClose.magnitude)
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.down * this.MiddleYForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.down * this.MiddleYForce);
 							this.YMiddle = true;
 						}
 						if (!(toTopFar.magnitude >= toTopMiddle.magnitude))
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.up * this.FarYForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.up * this.FarYForce);
 							this.YFar = true;
 						}
 						if (!(toBottomFar.magnitude >= toBottomMiddle.magnitude))
 						{
-							((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.down * this.FarYForce));
+							((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.down * this.FarYForce);
 							this.YFar = true;
 						}
-						((Gun2D)((Component)this.gun).GetComponent(typeof(Gun2D))).enabled = true;
+						((Gun2D)this.gun.GetComponent(typeof(Gun2D))).enabled = true;
 					}
 				}
 			}
 		}
 		else 
 		{
-			((Gun2D)((Component)this.gun).GetComponent(typeof(Gun2D))).enabled = false;
-			((DistanceJoint2D)((Component)this.myTransform).GetComponent(typeof(DistanceJoint2D))).enabled = false;
+			((Gun2D)this.gun.GetComponent(typeof(Gun2D))).enabled = false;
+			((DistanceJoint2D)this.myTransform.GetComponent(typeof(DistanceJoint2D))).enabled = false;
 			this.XClose = false;
 			this.XMiddle = false;
 			this.XFar = false;

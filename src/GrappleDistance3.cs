@@ -30,54 +30,53 @@ public class GrappleDistance3 : MonoBehaviour
 
 	public GrappleDistance3()
 	{
-		jumpForce = (float)40;
-		sideForce = (float)40;
+		jumpForce = 40;
+		sideForce = 40;
 	}
 
 	public virtual void Update()
 	{
-		Vector3 toPlayer = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.myTransform.position));
-		Vector3 toCenter = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.myTransform.position));
-		Vector3 toLeft = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.leftSide.position));
-		Vector3 toRight = (Vector3)(Input.mousePosition - ((Camera)((Component)this.Thecamera).GetComponent(typeof(Camera))).WorldToScreenPoint(this.rightSide.position));
+		Vector3 toCenter = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.myTransform.position);
+		Vector3 toLeft = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.leftSide.position);
+		Vector3 toRight = Input.mousePosition - ((Camera)this.Thecamera.GetComponent(typeof(Camera))).WorldToScreenPoint(this.rightSide.position);
 		RaycastHit hit = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (Input.GetKey(KeyCode.Mouse0))
 		{
-			if (Physics.Raycast(ray, out hit, (float)100))
+			if (Physics.Raycast(ray, out hit, 100))
 			{
 				if (Input.GetKeyDown(KeyCode.Mouse0))
 				{
-					if (((Component)hit.collider).gameObject.tag == "Obstacle")
+					if (hit.collider.gameObject.tag == "Obstacle")
 					{
-						((DistanceJoint2D)((Component)this.myTransform).GetComponent(typeof(DistanceJoint2D))).enabled = true;
+						((DistanceJoint2D)this.myTransform.GetComponent(typeof(DistanceJoint2D))).enabled = true;
 						if (!Center)
 						{
-							if (toLeft.magnitude > toRight.magnitude && toRight.magnitude <= (float)200)
+							if (toLeft.magnitude > toRight.magnitude && toRight.magnitude <= 200)
 							{
-								((Component)this.myTransform).transform.rotation = ((Component)this.rightSide).transform.rotation;
+								this.myTransform.transform.rotation = this.rightSide.transform.rotation;
 							}
 						}
 						if (!Center)
 						{
-							if (toLeft.magnitude < toRight.magnitude && toLeft.magnitude <= (float)200)
+							if (toLeft.magnitude < toRight.magnitude && toLeft.magnitude <= 200)
 							{
-								((Component)this.myTransform).transform.rotation = ((Component)this.leftSide).transform.rotation;
+								this.myTransform.transform.rotation = this.leftSide.transform.rotation;
 							}
 						}
 						if (toLeft.magnitude > toCenter.magnitude && toRight.magnitude > toCenter.magnitude)
 						{
 							this.Center = true;
 						}
-						((Gun2D)((Component)this.gun).GetComponent(typeof(Gun2D))).enabled = true;
+						((Gun2D)this.gun.GetComponent(typeof(Gun2D))).enabled = true;
 					}
 				}
 			}
 		}
 		else 
 		{
-			((Gun2D)((Component)this.gun).GetComponent(typeof(Gun2D))).enabled = false;
-			((DistanceJoint2D)((Component)this.myTransform).GetComponent(typeof(DistanceJoint2D))).enabled = false;
+			((Gun2D)this.gun.GetComponent(typeof(Gun2D))).enabled = false;
+			((DistanceJoint2D)this.myTransform.GetComponent(typeof(DistanceJoint2D))).enabled = false;
 			this.Pressed = false;
 			this.Boost();
 		}
@@ -85,22 +84,21 @@ public class GrappleDistance3 : MonoBehaviour
 
 	public virtual void Boost()
 	{
-		bool @true = true;
 		if (!this.Pressed)
 		{
-			if (this.Center == @true)
+			if (this.Center)
 			{
-				((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.up * this.jumpForce));
+				((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.up * this.jumpForce);
 				this.Center = false;
 			}
-			if (this.Left == @true)
+			if (this.Left)
 			{
-				((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.left * this.sideForce));
+				((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.left * this.sideForce);
 				this.Left = false;
 			}
-			if (this.Right == @true)
+			if (this.Right)
 			{
-				((Rigidbody2D)((Component)this.myTransform).GetComponent(typeof(Rigidbody2D))).AddForce((Vector2)(Vector3.right * this.sideForce));
+				((Rigidbody2D)this.myTransform.GetComponent(typeof(Rigidbody2D))).AddForce(Vector3.right * this.sideForce);
 				this.Right = false;
 			}
 		}

@@ -20,15 +20,14 @@ public class GrappleLimit : MonoBehaviour
 	{
 		if (Input.GetKey(KeyCode.Mouse0))
 		{
-			Plane plane = (Plane)new Plane((Vector3)Vector3.forward, (Vector3)((Component)this).transform.position);
+			Plane plane = new Plane(Vector3.forward, transform.position);
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-			float distance = (float)0;
+			float distance = 0;
 			if (plane.Raycast(ray, out distance))
 			{
-				Vector3 hitPoint = ray.GetPoint(distance);
 				this.targetPosition = ray.GetPoint(distance);
 			}
-			((Component)this).transform.position = Vector3.Lerp(((Component)this).transform.position, this.targetPosition, (float)(Time.deltaTime * this.smooth));
+			transform.position = Vector3.Lerp(transform.position, this.targetPosition, Time.deltaTime * this.smooth);
 		}
 	}
 

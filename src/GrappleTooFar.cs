@@ -20,22 +20,22 @@ public class GrappleTooFar : MonoBehaviour
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (Input.GetKey(KeyCode.Mouse0))
 		{
-			if (Physics.Raycast(ray, out hit, (float)100))
+			if (Physics.Raycast(ray, out hit, 100))
 			{
 				if (Input.GetKeyDown(KeyCode.Mouse0))
 				{
-					if (((Component)hit.collider).gameObject.tag == "Obstacle")
+					if (hit.collider.gameObject.tag == "Obstacle")
 					{
-						((DistanceJoint2D)((Component)this.myTransform).GetComponent(typeof(DistanceJoint2D))).enabled = true;
-						((Gun2D)((Component)this.gun).GetComponent(typeof(Gun2D))).enabled = true;
+						((DistanceJoint2D)this.myTransform.GetComponent(typeof(DistanceJoint2D))).enabled = true;
+						((Gun2D)this.gun.GetComponent(typeof(Gun2D))).enabled = true;
 					}
 				}
 			}
 		}
 		else 
 		{
-			((Gun2D)((Component)this.gun).GetComponent(typeof(Gun2D))).enabled = false;
-			((DistanceJoint2D)((Component)this.myTransform).GetComponent(typeof(DistanceJoint2D))).enabled = false;
+			((Gun2D)this.gun.GetComponent(typeof(Gun2D))).enabled = false;
+			((DistanceJoint2D)this.myTransform.GetComponent(typeof(DistanceJoint2D))).enabled = false;
 		}
 	}
 

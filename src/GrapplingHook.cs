@@ -32,39 +32,37 @@ public class GrapplingHook : MonoBehaviour
 		RaycastHit hit = default(RaycastHit);
 		if (Input.GetKey(KeyCode.Mouse0))
 		{
-			plane = (Plane)new Plane((Vector3)Vector3.forward, (Vector3)((Component)this).transform.position);
+			plane = new Plane(Vector3.forward, transform.position);
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-			distance = (float)0;
-			hit = (RaycastHit)default(RaycastHit);
+			distance = 0;
 			if (plane.Raycast(ray, out distance))
 			{
-				Vector3 hitPoint = ray.GetPoint(distance);
 				this.targetPosition = ray.GetPoint(distance);
 			}
-			if (Physics.Raycast(ray, out hit, (float)100))
+			if (Physics.Raycast(ray, out hit, 100))
 			{
-				if (((Component)hit.collider).gameObject.tag == "Obstacle")
+				if (hit.collider.gameObject.tag == "Obstacle")
 				{
-					((Component)this).transform.position = Vector3.Lerp(((Component)this).transform.position, this.targetPosition, (float)(Time.deltaTime * this.smooth));
+					transform.position = Vector3.Lerp(transform.position, this.targetPosition, Time.deltaTime * this.smooth);
 				}
 			}
 		}
 		if (Input.GetKey(KeyCode.Mouse0))
 		{
-			if (hit.collider != null && ((Component)hit.collider).gameObject.tag == "Obstacle")
+			if (hit.collider != null && hit.collider.gameObject.tag == "Obstacle")
 			{
 				this.Hook = true;
-				((LineRenderer)((Component)this.laser).GetComponent(typeof(LineRenderer))).enabled = true;
+				((LineRenderer)this.laser.GetComponent(typeof(LineRenderer))).enabled = true;
 			}
 		}
 		else 
 		{
 			this.Hook = false;
-			((LineRenderer)((Component)this.laser).GetComponent(typeof(LineRenderer))).enabled = false;
+			((LineRenderer)this.laser.GetComponent(typeof(LineRenderer))).enabled = false;
 		}
 		if (!this.Hook)
 		{
-			((Component)this).transform.position = ((Component)this.Spawn).transform.position;
+			transform.position = this.Spawn.transform.position;
 		}
 	}
 

@@ -14,10 +14,10 @@ public class Gun2D : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector3 p = (Vector3)((Component)this.Spawn).transform.position;
-		p -= (Vector3)((Component)this).transform.position;
-		float q = (float)Mathf.Atan2(p.y, p.x) * 57.29578f;
-		((Component)this).transform.rotation = (Quaternion)Quaternion.AngleAxis(q, Vector3.forward);
+		Vector3 direction = this.Spawn.transform.position;
+		direction -= transform.position;
+		float angle = Mathf.Atan2(direction.y, direction.x) * Mathf.Rad2Deg;
+		transform.rotation = Quaternion.AngleAxis(angle, Vector3.forward);
 	}
 
 	public virtual void Main()

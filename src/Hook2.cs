@@ -36,7 +36,6 @@ public class Hook2 : MonoBehaviour
 		
 		if(plane.Raycast (ray, out dist))
         {
-			Vector3 hitPoint = ray.GetPoint (dist);
 			targetPosition = ray.GetPoint (dist);
         }
         if (Physics.Raycast(ray, out hit1, 100))

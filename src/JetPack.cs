@@ -14,12 +14,9 @@ public class JetPack : MonoBehaviour
 
     public virtual void Update()
     {
-        Rigidbody2D rigidbody = default(Rigidbody2D);
-        int num = 0;
-        Rigidbody2D[] array = rigidbodies;
-        for (int length = array.Length; num < length; num++)
+        foreach (Rigidbody2D body in rigidbodies)
         {
-            array[num].AddForce(Vector3.up * jumpForce);
+            body.AddForce(Vector3.up * jumpForce);
             ((Animation)GetComponent(typeof(Animation))).Play("JetPack");
         }
     }

@@ -23,20 +23,19 @@ public class LaserSight : MonoBehaviour
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             float dist = 0;
 
-            lazzerLine.SetPosition(1, new Vector3((Player.position.x - P.position.x) * 2, (Player.position.y - P.position.y) * 2, (float)1));
+            lazzerLine.SetPosition(1, new Vector3((Player.position.x - P.position.x) * 2, (Player.position.y - P.position.y) * 2, 1));
 
             if (plane.Raycast(ray, out dist))
             {
-                Vector3 hitPoint = ray.GetPoint(dist);
                 targetPosition = ray.GetPoint(dist);
             }
             if (Physics.Raycast(ray, out hit, 100))
                 if (hit.collider.gameObject.tag == "Obstacle")
-                    ((LineRenderer)((LineRenderer)lazzerLine).GetComponent(typeof(LineRenderer))).enabled = true;
+                    ((LineRenderer)lazzerLine.GetComponent(typeof(LineRenderer))).enabled = true;
 
         }
         else
-            ((LineRenderer)((LineRenderer)lazzerLine).GetComponent(typeof(LineRenderer))).enabled = false;
+            ((LineRenderer)lazzerLine.GetComponent(typeof(LineRenderer))).enabled = false;
     }
 
     public virtual void Main()

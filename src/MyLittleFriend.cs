@@ -48,30 +48,29 @@ public class MyLittleFriend : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-        ((Rigidbody2D)((Rigidbody2D)Friend.GetComponent(typeof(Rigidbody2D)))).AddRelativeForce(Vector3.right * Force);
+        ((Rigidbody2D)Friend.GetComponent(typeof(Rigidbody2D))).AddRelativeForce(Vector3.right * Force);
     }
 
     public virtual void Update()
     {
-        bool flag = true;
         Friend2.position = Friend.position;
-        Vector3 position = ((Transform)Spawn).transform.position;
-        position -= transform.position;
-        float num = Mathf.Atan2(position.y, position.x) * 57.29578f;
-        transform.rotation = Quaternion.AngleAxis(num, Vector3.forward);
-        float num2 = Vector3.Distance(Player.position, Friend.position);
-        float num3 = Vector3.Distance(Path1.position, Friend.position);
-        float num4 = Vector3.Distance(Path2.position, Friend.position);
-        float num5 = Vector3.Distance(Path3.position, Friend.position);
-        float num6 = Vector3.Distance(Path4.position, Friend.position);
-        float num7 = Vector3.Distance(Path5.position, Friend.position);
-        float num8 = Vector3.Distance(Path6.position, Friend.position);
-        float num9 = Vector3.Distance(Path7.position, Friend.position);
-        float num10 = Vector3.Distance(Path8.position, Friend.position);
-        float num11 = Vector3.Distance(Path9.position, Friend.position);
-        float num12 = Vector3.Distance(Path10.position, Friend.position);
-        Length = num2;
-        if (!((bool)(num2 <= (float)150)))
+        Vector3 direction = Spawn.transform.position;
+        direction -= transform.position;
+        float angle = Mathf.Atan2(direction.y, direction.x) * Mathf.Rad2Deg;
+        transform.rotation = Quaternion.AngleAxis(angle, Vector3.forward);
+        float playerDistance = Vector3.Distance(Player.position, Friend.position);
+        float path1Distance = Vector3.Distance(Path1.position, Friend.position);
+        float path2Distance = Vector3.Distance(Path2.position, Friend.position);
+        float path3Distance = Vector3.Distance(Path3.position, Friend.position);
+        float path4Distance = Vector3.Distance(Path4.position, Friend.position);
+        float path5Distance = Vector3.Distance(Path5.position, Friend.position);
+        float path6Distance = Vector3.Distance(Path6.position, Friend.position);
+        float path7Distance = Vector3.Distance(Path7.position, Friend.position);
+        float path8Distance = Vector3.Distance(Path8.position, Friend.position);
+        float path9Distance = Vector3.Distance(Path9.position, Friend.position);
+        float path10Distance = Vector3.Distance(Path10.position, Friend.position);
+        Length = playerDistance;
+        if (!(playerDistance <= 150))
         {
             Friend.position = Path1.position;
             P1 = true;
@@ -85,105 +84,105 @@ public class MyLittleFriend : MonoBehaviour
             P9 = false;
             P10 = false;
         }
-        if (!((bool)(num2 >= (float)15)))
+        if (!(playerDistance >= 15))
         {
-            if (!((bool)(num3 >= (float)4)))
+            if (!(path1Distance >= 4))
             {
                 P2 = true;
                 P1 = false;
             }
-            if (!((bool)(num4 >= (float)4)))
+            if (!(path2Distance >= 4))
             {
                 P3 = true;
                 P2 = false;
             }
-            if (!((bool)(num5 >= (float)4)))
+            if (!(path3Distance >= 4))
             {
                 P4 = true;
                 P3 = false;
             }
-            if (!((bool)(num6 >= (float)4)))
+            if (!(path4Distance >= 4))
             {
                 P5 = true;
                 P4 = false;
             }
-            if (!((bool)(num7 >= (float)4)))
+            if (!(path5Distance >= 4))
             {
                 P6 = true;
                 P5 = false;
             }
-            if (!((bool)(num8 >= (float)4)))
+            if (!(path6Distance >= 4))
             {
                 P7 = true;
                 P6 = false;
             }
-            if (!((bool)(num9 >= (float)4)))
+            if (!(path7Distance >= 4))
             {
                 P8 = true;
                 P7 = false;
             }
-            if (!((bool)(num10 >= (float)4)))
+            if (!(path8Distance >= 4))
             {
                 P9 = true;
                 P8 = false;
             }
-            if (!((bool)(num11 >= (float)4)))
+            if (!(path9Distance >= 4))
             {
                 P10 = true;
                 P9 = false;
             }
-            if (!((bool)(num12 >= (float)4)))
+            if (!(path10Distance >= 4))
             {
                 P1 = true;
                 P10 = false;
             }
         }
-        if (P1 == flag)
+        if (P1)
         {
-            if (!((bool)(SwitchTime >= (float)7)) && !((bool)(SwitchTime <= (float)4)))
-                ((Transform)Spawn).transform.position = ((Transform)Path1).transform.position;
-            if (!((bool)(SwitchTime >= (float)4)) && !((bool)(SwitchTime <= (float)3)))
-                ((Transform)Spawn).transform.position = ((Transform)Path11In).transform.position;
-            if (!((bool)(SwitchTime >= (float)3)) && !((bool)(SwitchTime <= (float)2)))
-                ((Transform)Spawn).transform.position = ((Transform)Path12In).transform.position;
-            if (!((bool)(SwitchTime >= (float)2)) && !((bool)(SwitchTime <= (float)1)))
-                ((Transform)Spawn).transform.position = ((Transform)Path13In).transform.position;
-            if (!((bool)(SwitchTime >= (float)1)))
-                ((Transform)Spawn).transform.position = ((Transform)Path14In).transform.position;
-            if (!((bool)(SwitchTime >= -2)))
+            if (!(SwitchTime >= 7) && !(SwitchTime <= 4))
+                Spawn.transform.position = Path1.transform.position;
+            if (!(SwitchTime >= 4) && !(SwitchTime <= 3))
+                Spawn.transform.position = Path11In.transform.position;
+            if (!(SwitchTime >= 3) && !(SwitchTime <= 2))
+                Spawn.transform.position = Path12In.transform.position;
+            if (!(SwitchTime >= 2) && !(SwitchTime <= 1))
+                Spawn.transform.position = Path13In.transform.position;
+            if (!(SwitchTime >= 1))
+                Spawn.transform.position = Path14In.transform.position;
+            if (!(SwitchTime >= -2))
                 SwitchTime = 7;
         }
-        if (P2 == flag)
+        if (P2)
         {
-            if (!((bool)(SwitchTime >= (float)7)) && !((bool)(SwitchTime <= (float)4)))
-                ((Transform)Spawn).transform.position = ((Transform)Path2).transform.position;
-            if (!((bool)(SwitchTime >= (float)4)) && !((bool)(SwitchTime <= (float)3)))
-                ((Transform)Spawn).transform.position = ((Transform)Path21In).transform.position;
-            if (!((bool)(SwitchTime >= (float)3)) && !((bool)(SwitchTime <= (float)2)))
-                ((Transform)Spawn).transform.position = ((Transform)Path22In).transform.position;
-            if (!((bool)(SwitchTime >= (float)2)) && !((bool)(SwitchTime <= (float)1)))
-                ((Transform)Spawn).transform.position = ((Transform)Path23In).transform.position;
-            if (!((bool)(SwitchTime >= (float)1)))
-                ((Transform)Spawn).transform.position = ((Transform)Path24In).transform.position;
-            if (!((bool)(SwitchTime >= -2)))
+            if (!(SwitchTime >= 7) && !(SwitchTime <= 4))
+                Spawn.transform.position = Path2.transform.position;
+            if (!(SwitchTime >= 4) && !(SwitchTime <= 3))
+                Spawn.transform.position = Path21In.transform.position;
+            if (!(SwitchTime >= 3) && !(SwitchTime <= 2))
+                Spawn.transform.position = Path22In.transform.position;
+            if (!(SwitchTime >= 2) && !(SwitchTime <= 1))
+                Spawn.transform.position = Path23In.transform.position;
+            if (!(SwitchTime >= 1))
+                Spawn.transform.position = Path24In.transform.position;
+            if (!(SwitchTime >= -2))
                 SwitchTime = 7;
         }
-        if (P3 == flag)
-            ((Transform)Spawn).transform.position = ((Transform)Path3).transform.position;
-        if (P4 == flag)
-            ((Transform)Spawn).transform.position = ((Transform)Path4).transform.position;
-        if (P5 == flag)
-            ((Transform)Spawn).transform.position = ((Transform)Path5).transform.position;
-        if (P6 == flag)
-            ((Transform)Spawn).transform.position = ((Transform)Path6).transform.position;
-        if (P7 == flag)
-            ((Transform)Spawn).transform.position = ((Transform)Path7).transform.position;
-        if (P8 == flag)
-            ((Transform)Spawn).transform.position = ((Transform)Path8).transform.position;
-        if (P9 == flag)
-            ((Transform)Spawn).transform.position = ((Transform)Path9).transform.position;
-        if (P10 == flag)
-            ((Transform)Spawn).transform.position = ((Transform)Path10).transform.position;
+        if (P3)
+            Spawn.transform.position = Path3.transform.position;
+        if (P4)
+            Spawn.transform.position = Path4.transform.position;
+        if (P5)
+            Spawn.transform.position = Path5.transform.position;
+        if (P6)
+            Spawn.transform.position = Path6.transform.position;
+        if (P7)
+            Spawn.transform.position = Path7.transform.position;
+        if (P8)
+            Spawn.transform.position = Path8.transform.position;
+        if (P9)
+            Spawn.transform.position = Path9.transform.position;
+        if (P10)
+            Spawn.transform.position = Path10.transform.position;
         SwitchTime -= Time.deltaTime * SwitchSpeed;
     }
 

@@ -41,7 +41,6 @@ public class PlayerColorGroup : MonoBehaviour
 
 	public void  Update ()
 	{
-		var ABC = true;
 		if (color == false) {
 						ToStart.GetComponent<PlayerSelecting> ().enabled = true;
 						NoPlayerButColor.SetActiveRecursively (true);
@@ -67,7 +66,7 @@ public class PlayerColorGroup : MonoBehaviour
 						Yellow.SetActive (false);
 						White.SetActive (false);
 				}
-		if (color == ABC) {
+		if (color) {
 						OtherColor1.SetActiveRecursively (false);
 						OtherColor2.SetActiveRecursively (false);
 						OtherColor3.SetActiveRecursively (false);

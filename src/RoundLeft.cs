@@ -8,6 +8,6 @@ public class RoundLeft : MonoBehaviour
 	public float jumpForce = 40;
 	public virtual void FixedUpdate()
 	{
-		GetComponent<Rigidbody2D>().AddRelativeForce((Vector2) (Vector3.down * jumpForce));
+		GetComponent<Rigidbody2D>().AddRelativeForce(Vector3.down * jumpForce);
 	}
 }

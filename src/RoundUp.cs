@@ -8,6 +8,6 @@ public class RoundUp : MonoBehaviour
 	public float jumpForce = 40;
 	public virtual void FixedUpdate()
 	{
-		GetComponent<Rigidbody2D>().AddForce((Vector2) (Vector3.up * jumpForce));
+		GetComponent<Rigidbody2D>().AddForce(Vector3.up * jumpForce);
 	}
 }

@@ -27,30 +27,20 @@ public class Teleport : MonoBehaviour
 	public void OnTriggerEnter2D (Collider2D coll)
 	{
 		
-			if (Input.GetKey (KeyCode.Mouse0) == false && ((Component)coll).gameObject.tag == "Player") {
+			if (Input.GetKey (KeyCode.Mouse0) == false && coll.gameObject.tag == "Player") {
 
 				Player.position = PointB.transform.position;
-				float k;
-				Vector2 l;
-				float p;
-				Vector2 r;
 				if (!(PlayerSpeedY > 0)) {
-					k = PlayerSpeedY * -1;
-					l = ((Rigidbody2D)Player.GetComponent (typeof(Rigidbody2D))).velocity;
-					float w;
-					l.y = w = k;
-					Vector2 x;
-					((Rigidbody2D)Player.GetComponent (typeof(Rigidbody2D))).velocity = x = l;
+					Vector2 velocity = ((Rigidbody2D)Player.GetComponent (typeof(Rigidbody2D))).velocity;
+					velocity.y = PlayerSpeedY * -1;
+					((Rigidbody2D)Player.GetComponent (typeof(Rigidbody2D))).velocity = velocity;
 				}
 
 
 				if (!(PlayerSpeedX > 0)) {
-					p = PlayerSpeedX * -1;
-					r = ((Rigidbody2D)Player.GetComponent (typeof(Rigidbody2D))).velocity;
-					float y;
-					r.x = y = p;
-					Vector2 z;
-					((Rigidbody2D)Player.GetComponent (typeof(Rigidbody2D))).velocity = z = r;
+					Vector2 velocity = ((Rigidbody2D)Player.GetComponent (typeof(Rigidbody2D))).velocity;
+					velocity.x = PlayerSpeedX * -1;
+					((Rigidbody2D)Player.GetComponent (typeof(Rigidbody2D))).velocity = velocity;
 				}
 			}
 

@@ -11,13 +11,11 @@ public class ToStartPlayer : MonoBehaviour
 
 	public void Update ()
 	{
-		bool y = true;
-
 		if (!color)
 
 			ToStart.SetActiveRecursively (true);
 		
-		if (color == y)
+		if (color)
 
 			ToStart.SetActiveRecursively (false);
 		
@@ -40,52 +38,52 @@ public class ToStartPlayer : MonoBehaviour
 
 
 
-				if (((Component)hit.collider).gameObject.tag == "Character1") {
+				if (hit.collider.gameObject.tag == "Character1") {
 					color = true;
 
 				}
 
-				if (((Component)hit.collider).gameObject.tag == "Character2") {
+				if (hit.collider.gameObject.tag == "Character2") {
 					color = true;
 
 				}
 
-				if (((Component)hit.collider).gameObject.tag == "Character3") {
+				if (hit.collider.gameObject.tag == "Character3") {
 					color = true;
 
 				}
 
-				if (((Component)hit.collider).gameObject.tag == "Character4") {
+				if (hit.collider.gameObject.tag == "Character4") {
 					color = true;
 
 				}
 
-				if (((Component)hit.collider).gameObject.tag == "Character5") {
+				if (hit.collider.gameObject.tag == "Character5") {
 					color = true;
 
 				}
 
-				if (((Component)hit.collider).gameObject.tag == "Character6") {
+				if (hit.collider.gameObject.tag == "Character6") {
 					color = true;
 
 				}
 
-				if (((Component)hit.collider).gameObject.tag == "Character7") {
+				if (hit.collider.gameObject.tag == "Character7") {
 					color = true;
 
 				}
 
-				if (((Component)hit.collider).gameObject.tag == "Character8") {
+				if (hit.collider.gameObject.tag == "Character8") {
 					color = true;
 
 				}
 
-				if (((Component)hit.collider).gameObject.tag == "Character9") {
+				if (hit.collider.gameObject.tag == "Character9") {
 					color = true;
 
 				}
 
-				if (((Component)hit.collider).gameObject.tag == "Character10") {
+				if (hit.collider.gameObject.tag == "Character10") {
 					color = true;
 
 

@@ -9,7 +9,7 @@ public class TriggerTest : MonoBehaviour
 
 	public void OnTriggerEnter (Collider collider)
 	{
-		if (((Component)collider).tag == "Obstacle") {
+		if (collider.tag == "Obstacle") {
 			IN = true;
 		}
 	}

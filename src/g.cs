@@ -24,9 +24,9 @@ public class g : MonoBehaviour
 
 	public g()
 	{
-		theDamage = (int)10;
-		attackWait = (float)15;
-		health = (float)100;
+		theDamage = 10;
+		attackWait = 15;
+		health = 100;
 	}
 
 	public virtual void Awake()
@@ -36,29 +36,29 @@ public class g : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float d = Vector3.Distance(((Component)this.Target).transform.position, ((Component)this.myTransform).transform.position);
-		if (!(d >= (float)3))
+		float distance = Vector3.Distance(this.Target.transform.position, this.myTransform.transform.position);
+		if (!(distance >= 3))
 		{
-			if (!(((float)this.attackTime) > (float)0))
+			if (!(this.attackTime > 0))
 			{
-				((Component)this.Target).SendMessage(@"ApplyDammage", (object)this.theDamage, SendMessageOptions.DontRequireReceiver);
-				this.attackTime = (float)10;
+				this.Target.SendMessage("ApplyDammage", this.theDamage, SendMessageOptions.DontRequireReceiver);
+				this.attackTime = 10;
 			}
 		}
-		if (!(d > (float)50))
+		if (!(distance > 50))
 		{
-			this.animator.SetBool(@"Run", true);
-			this.animator.SetBool(@"Walk", false);
+			this.animator.SetBool("Run", true);
+			this.animator.SetBool("Walk", false);
 		}
 		else 
 		{
-			if (!(d <= (float)50))
+			if (!(distance <= 50))
 			{
-				this.animator.SetBool(@"Run", false);
-				this.animator.SetBool(@"Walk", true);
+				this.animator.SetBool("Run", false);
+				this.animator.SetBool("Walk", true);
 			}
 		}
-		this.attackTime -= (float)(Time.deltaTime * this.attackWait);
+		this.attackTime -= Time.deltaTime * this.attackWait;
 	}
 
 	public virtual void ApplyDamage(float dmg)
