@@ -64,11 +64,10 @@ public class RightStick : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
-		float num = Vector3.Distance(Left.position, myTransform.position);
-		float num2 = Vector3.Distance(Right.position, myTransform.position);
-		float num3 = Vector3.Distance(Ups.position, myTransform.position);
-		float num4 = Vector3.Distance(Downs.position, myTransform.position);
+		float leftDistance = Vector3.Distance(Left.position, myTransform.position);
+		float rightDistance = Vector3.Distance(Right.position, myTransform.position);
+		float upDistance = Vector3.Distance(Ups.position, myTransform.position);
+		float downDistance = Vector3.Distance(Downs.position, myTransform.position);
 		VelocityX = ((Rigidbody2D)myTransform.GetComponent(typeof(Rigidbody2D))).velocity.x;
 		VelocityY = ((Rigidbody2D)myTransform.GetComponent(typeof(Rigidbody2D))).velocity.y;
 		Hook.position = Point.position;
@@ -86,7 +85,7 @@ public class RightStick : MonoBehaviour
 			if (Physics.Raycast(ray, out raycastHit, 100f) && raycastHit.collider.gameObject.tag == "Point2")
 			{
 				UPZ2 = true;
-				if (!IN == !flag)
+				if (IN)
 				{
 					((DistanceJoint2D)myTransform.GetComponent(typeof(DistanceJoint2D))).enabled = true;
 					Rope.SetActive(true);
@@ -98,24 +97,24 @@ public class RightStick : MonoBehaviour
 		{
 			((Gun2D)myTransform.GetComponent(typeof(Gun2D))).enabled = true;
 			SwitchTime -= Time.deltaTime * SwitchSpeed;
-			if (!Center == !flag && !(SwitchTime >= 0.1f) && !(SwitchTime <= 0f))
+			if (Center && !(SwitchTime >= 0.1f) && !(SwitchTime <= 0f))
 			{
-				if (!(num3 <= num4))
+				if (!(upDistance <= downDistance))
 				{
 					Downs2 = true;
 					Ups2 = false;
 				}
-				if (!(num3 >= num4))
+				if (!(upDistance >= downDistance))
 				{
 					Ups2 = true;
 					Downs2 = false;
 				}
-				if (!(num <= num2))
+				if (!(leftDistance <= rightDistance))
 				{
 					Rights2 = true;
 					Lefts2 = false;
 				}
-				if (!(num >= num2))
+				if (!(leftDistance >= rightDistance))
 				{
 					Lefts2 = true;
 					Rights2 = false;
@@ -140,82 +139,82 @@ public class RightStick : MonoBehaviour
 					Lefts = true;
 					Rights = false;
 				}
-				if (!Ups2 == !flag && !Lefts2 == !flag && !Lefts == !flag && !Up == !flag)
+				if (Ups2 && Lefts2 && Lefts && Up)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Downs2 == !flag && !Lefts2 == !flag && !Lefts == !flag && !Down == !flag)
+				if (Downs2 && Lefts2 && Lefts && Down)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Ups2 == !flag && !Rights2 == !flag && !Rights == !flag && !Up == !flag)
+				if (Ups2 && Rights2 && Rights && Up)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 				}
-				if (!Downs2 == !flag && !Rights2 == !flag && !Rights == !flag && !Down == !flag)
+				if (Downs2 && Rights2 && Rights && Down)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 				}
-				if (!Downs2 == !flag && !Rights2 == !flag && !Lefts == !flag && !Up == !flag)
+				if (Downs2 && Rights2 && Lefts && Up)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Ups2 == !flag && !Rights2 == !flag && !Lefts == !flag && !Down == !flag)
+				if (Ups2 && Rights2 && Lefts && Down)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 				}
-				if (!Downs2 == !flag && !Lefts2 == !flag && !Rights == !flag && !Up == !flag)
+				if (Downs2 && Lefts2 && Rights && Up)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 				}
-				if (!Ups2 == !flag && !Lefts2 == !flag && !Rights == !flag && !Down == !flag)
+				if (Ups2 && Lefts2 && Rights && Down)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 				}
-				if (!Ups2 == !flag && !Rights2 == !flag && !Lefts == !flag && !Up == !flag)
+				if (Ups2 && Rights2 && Lefts && Up)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Downs2 == !flag && !Rights2 == !flag && !Lefts == !flag && !Down == !flag)
+				if (Downs2 && Rights2 && Lefts && Down)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 				}
-				if (!Ups2 == !flag && !Lefts2 == !flag && !Rights == !flag && !Up == !flag)
+				if (Ups2 && Lefts2 && Rights && Up)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 				}
-				if (!Downs2 == !flag && !Lefts2 == !flag && !Rights == !flag && !Down == !flag)
+				if (Downs2 && Lefts2 && Rights && Down)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 				}
-				if (!Downs2 == !flag && !Lefts2 == !flag && !Lefts == !flag && !Up == !flag)
+				if (Downs2 && Lefts2 && Lefts && Up)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 				}
-				if (!Ups2 == !flag && !Lefts2 == !flag && !Lefts == !flag && !Down == !flag)
+				if (Ups2 && Lefts2 && Lefts && Down)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Downs2 == !flag && !Rights2 == !flag && !Rights == !flag && !Up == !flag)
+				if (Downs2 && Rights2 && Rights && Up)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 				}
-				if (!Ups2 == !flag && !Rights2 == !flag && !Rights == !flag && !Down == !flag)
+				if (Ups2 && Rights2 && Rights && Down)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
@@ -240,12 +239,11 @@ public class RightStick : MonoBehaviour
 		if (!Center)
 		{
 			((Gun2D)myTransform.GetComponent(typeof(Gun2D))).enabled = false;
-			int z = 0;
 			Quaternion rotation = myTransform.rotation;
-			rotation.z = z;
+			rotation.z = 0;
 			myTransform.rotation = rotation;
 		}
-		if (!(UPZ2 != flag) && !(UPZ != flag) && !(VelocityY <= 25f))
+		if (UPZ2 && UPZ && !(VelocityY <= 25f))
 		{
 			((RoundUp)myTransform.GetComponent(typeof(RoundUp))).enabled = false;
 			UPZ = false;

@@ -47,11 +47,10 @@ public class RoundAbout : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
-		float num = Vector3.Distance(Left.position, myTransform.position);
-		float num2 = Vector3.Distance(Right.position, myTransform.position);
-		float num3 = Vector3.Distance(Ups.position, myTransform.position);
-		float num4 = Vector3.Distance(Downs.position, myTransform.position);
+		float leftDistance = Vector3.Distance(Left.position, myTransform.position);
+		float rightDistance = Vector3.Distance(Right.position, myTransform.position);
+		float upDistance = Vector3.Distance(Ups.position, myTransform.position);
+		float downDistance = Vector3.Distance(Downs.position, myTransform.position);
 		VelocityX = ((Rigidbody2D)GetComponent(typeof(Rigidbody2D))).velocity.x;
 		VelocityY = ((Rigidbody2D)GetComponent(typeof(Rigidbody2D))).velocity.y;
 		if (Input.GetKeyDown(KeyCode.Mouse0))
@@ -75,44 +74,44 @@ public class RoundAbout : MonoBehaviour
 		if (Input.GetKey(KeyCode.Mouse0))
 		{
 			SwitchTime -= Time.deltaTime * SwitchSpeed;
-			if (!Center == !flag && !(SwitchTime >= 0.1f) && !(SwitchTime <= 0f))
+			if (Center && !(SwitchTime >= 0.1f) && !(SwitchTime <= 0f))
 			{
-				if (!(num3 <= num4))
+				if (!(upDistance <= downDistance))
 				{
 					Down = true;
 					Up = false;
 				}
-				if (!(num3 >= num4))
+				if (!(upDistance >= downDistance))
 				{
 					Up = true;
 					Down = false;
 				}
-				if (!(num <= num2))
+				if (!(leftDistance <= rightDistance))
 				{
 					Rights = true;
 					Lefts = false;
 				}
-				if (!(num >= num2))
+				if (!(leftDistance >= rightDistance))
 				{
 					Lefts = true;
 					Rights = false;
 				}
-				if (!Lefts == !flag && !Up == !flag)
+				if (Lefts && Up)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Lefts == !flag && !Down == !flag)
+				if (Lefts && Down)
 				{
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = false;
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = true;
 				}
-				if (!Rights == !flag && !Up == !flag)
+				if (Rights && Up)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
 				}
-				if (!Rights == !flag && !Down == !flag)
+				if (Rights && Down)
 				{
 					((RoundLeft)myTransform.GetComponent(typeof(RoundLeft))).enabled = false;
 					((RoundRight)myTransform.GetComponent(typeof(RoundRight))).enabled = true;
