@@ -28,73 +28,70 @@ public class Parkour3 : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
-		RaycastHit raycastHit = default(RaycastHit);
-		RaycastHit raycastHit2 = default(RaycastHit);
-		RaycastHit raycastHit3 = default(RaycastHit);
+		RaycastHit vaultHit = default(RaycastHit);
+		RaycastHit kongHit = default(RaycastHit);
+		RaycastHit wallHit = default(RaycastHit);
 		if (!isKonging && !isVaulting)
 		{
 			((Animation)GetComponent(typeof(Animation))).Play("ParkourWalk");
 		}
-		if (Physics.Raycast(TriggerTop.transform.position, TriggerTop.transform.forward, out raycastHit3, 1.1f))
+		if (Physics.Raycast(TriggerTop.transform.position, TriggerTop.transform.forward, out wallHit, 1.1f))
 		{
 			this.nearWallHit = true;
 			isVaulting = false;
 			isKonging = false;
-			if (!nearWallHit == !flag)
+			if (nearWallHit)
 			{
 				StartCoroutine(TopStop());
 			}
 		}
-		if (Physics.Raycast(TriggerTopFar.transform.position, TriggerTopFar.transform.forward, out raycastHit3, 1.1f))
+		if (Physics.Raycast(TriggerTopFar.transform.position, TriggerTopFar.transform.forward, out wallHit, 1.1f))
 		{
 			farWallHit = true;
 			isVaulting = false;
 			isKonging = false;
-			if (!farWallHit == !flag)
+			if (farWallHit)
 			{
 				StartCoroutine(TopStop());
 			}
 			return;
 		}
-		if (Physics.Raycast(TriggerBottomFar.transform.position, TriggerBottomFar.transform.forward, out raycastHit2, 1f) && !nearWallHit && !isKonging && Input.GetButton("B"))
+		if (Physics.Raycast(TriggerBottomFar.transform.position, TriggerBottomFar.transform.forward, out kongHit, 1f) && !nearWallHit && !isKonging && Input.GetButton("B"))
 		{
 			isKonging = true;
 			isVaulting = false;
 			print("GOPARKOUR");
-			if (!isKonging == !flag)
+			if (isKonging)
 			{
-				StartCoroutine(Parkour_2());
-				float y = transform.position.y + 1.9f;
+				StartCoroutine(KongRoutine());
 				Vector3 position = transform.position;
-				position.y = y;
+				position.y += 1.9f;
 				transform.position = position;
 			}
 		}
-		if (Physics.Raycast(TriggerBottom.transform.position, TriggerBottom.transform.forward, out raycastHit, 1f) && !farWallHit && !isVaulting && Input.GetButton("B"))
+		if (Physics.Raycast(TriggerBottom.transform.position, TriggerBottom.transform.forward, out vaultHit, 1f) && !farWallHit && !isVaulting && Input.GetButton("B"))
 		{
 			isVaulting = true;
 			isKonging = false;
 			print("GOPARKOUR");
-			if (!isVaulting == !flag)
+			if (isVaulting)
 			{
-				StartCoroutine(Parkour_1());
-				float y2 = transform.position.y + 1.3f;
-				Vector3 position2 = transform.position;
-				position2.y = y2;
-				transform.position = position2;
+				StartCoroutine(VaultRoutine());
+				Vector3 position = transform.position;
+				position.y += 1.3f;
+				transform.position = position;
 			}
 		}
 	}
 
-	public System.Collections.IEnumerator Parkour_1()
+	public System.Collections.IEnumerator VaultRoutine()
 	{
 		((Animation)GetComponent(typeof(Animation))).Play("ParkourVault");
 		yield return new WaitForSeconds(1f);
 		isVaulting = false;
 	}
 
-	public System.Collections.IEnumerator Parkour_2()
+	public System.Collections.IEnumerator KongRoutine()
 	{
 		((Animation)GetComponent(typeof(Animation))).Play("Kong");
 		yield return new WaitForSeconds(1.5f);
