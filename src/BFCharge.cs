@@ -37,7 +37,6 @@ this.health -= dmg;
 }
 public  virtual void SetRun(bool value)
 {
-var newValue = value;
 animator.SetBool ("Run", value);
 }
 }

@@ -28,17 +28,14 @@ this.health -= dmg;
 }
 public  virtual void SetRoar(bool value)
 {
-var newValue = value;
 animator.SetBool ("Roar", value);
 }
 public  virtual void SetRun(bool value)
 {
-var newValue = value;
 animator.SetBool ("Run", value);
 }
 public  virtual void SetEat(bool value)
 {
-var newValue = value;
 animator.SetBool ("Eat", value);
 }
 }

@@ -31,9 +31,9 @@ public bool Bonus;
 public float Smoo;
 public float VM;
 public float Hooky;
-public  virtual void V(float dmg)
+public  virtual void V(float speed)
 {
-this.VM = dmg;
+this.VM = speed;
 this.Velocity = this.VM;
 }
 public  virtual GameObject Update()
@@ -42,13 +42,13 @@ gos = GameObject.FindGameObjectsWithTag("Obstacle");
 closest  = null;
 distance  = Mathf.Infinity;
 position  = Player.position;
-foreach (GameObject ua in gos)
+foreach (GameObject obstacle in gos)
 {
-diff  = ua.transform.position - position;
+diff  = obstacle.transform.position - position;
 curDistance  = diff.sqrMagnitude;
 if(curDistance < distance)
 {
-closest = ua;
+closest = obstacle;
 distance = curDistance;
 dis = Vector3.Distance (closest.transform.position, Player.position);
 if (dis <= Apart) {
@@ -60,19 +60,16 @@ return closest;
 }
 public  virtual void FixedUpdate()
 {
-var newValue = true;
-if (Bonus == newValue) {
+if (Bonus) {
 if(Input.GetKey (KeyCode.Mouse1)){
 if (!Used) {
-var value = this.Velocity;
 var rb2D = Player.GetComponent(typeof(Rigidbody2D)) as Rigidbody2D;
 var velocity = rb2D.velocity;
-    velocity.y = value;
+    velocity.y = this.Velocity;
 rb2D.velocity = velocity;
-var value2 = 0.0f;
 var rb2D2 = Player.GetComponent(typeof(Rigidbody2D)) as Rigidbody2D;
 var velocity2 = rb2D2.velocity;
-    velocity2.x = value2;
+    velocity2.x = 0.0f;
 rb2D2.velocity = velocity2;
 Used = true;
 }
@@ -86,7 +83,7 @@ Hook2.SetActive (true);
 if(Input.GetKey (KeyCode.Mouse0)){
 Used = false;
 Rope.SetActive (true);
-if(Bonus != newValue){
+if(!Bonus){
 (Player.GetComponent(typeof(DistanceJoint2D)) as DistanceJoint2D).enabled = true;
 if (dis > Hooky+1) {
 (Player.GetComponent(typeof(DistanceJoint2D)) as DistanceJoint2D).distance = (Player.GetComponent(typeof(DistanceJoint2D)) as DistanceJoint2D).distance - Smoo;
@@ -108,18 +105,16 @@ if (VX >= 0) {
 if (VX < 0) {
 (Player.GetComponent(typeof(Rigidbody2D)) as Rigidbody2D).velocity =  Player.up * Velocity;
 }}}
-if (Bonus == newValue) {
-if (Jump != newValue) {
+if (Bonus) {
+if (!Jump) {
 if (dis <= Hooky) {
-var value = this.Velocity;
 var rb2D = (Player.GetComponent(typeof(Rigidbody2D)) as Rigidbody2D);
 var velocity = rb2D.velocity;
-    velocity.y = value;
+    velocity.y = this.Velocity;
 rb2D.velocity = velocity;
-var value2 = 0.0f;
 var rb2D2 = (Player.GetComponent(typeof(Rigidbody2D)) as Rigidbody2D);
 var velocity2 = rb2D2.velocity;
-    velocity2.x = value2;
+    velocity2.x = 0.0f;
 rb2D2.velocity = velocity2;
 Jump = true;
 dis = Hooky+1;

@@ -37,10 +37,8 @@ SwitchSpeed = 15;
 }
 public  virtual void Update()
 {
-var newValue = true;
 Player = GameObject.FindWithTag ("Player").transform;
-GameObject go;
-go = Nearest ("EnemyRed");
+Nearest ("EnemyRed");
 var distanceP1 = Vector3.Distance (Player.position, Up.position);
 var distanceEnemy1 = Vector3.Distance (EnemyN.transform.position, Up.position);
 if (distanceP1 <= distanceEnemy1) {
@@ -83,9 +81,9 @@ transform.Rotate (stepY*10, 0, 0);}
 else {
 Dodge = false;
 Go = true;}
-if (Go == newValue) {
+if (Go) {
 (GetComponent(typeof(Rigidbody)) as Rigidbody).AddRelativeForce (Vector3.forward * Constant * Time.deltaTime);
-if (Enemies == newValue) {
+if (Enemies) {
 if (distanceEnemyLeft <= distanceEnemyRight && distanceEnemyRight>0) {
 Rights = true;
 Lefts = false;
@@ -102,7 +100,7 @@ if (distanceEnemyDown >= distanceEnemyUp && distanceEnemyUp>0) {
 Downs = false;
 Ups = true;
 }}
-if (Players == newValue) {
+if (Players) {
 if (distancePlayerLeft <= distancePlayerRight  && distancePlayerRight>0) {
 Rights = true;
 Lefts = false;
@@ -119,16 +117,16 @@ if (distancePlayerDown >= distancePlayerUp && distancePlayerUp>0) {
 Downs = false;
 Ups = true;
 }}
-if (Ups == newValue) {
+if (Ups) {
 transform.Rotate (stepY, 0, 0);
 }
-if (Downs == newValue) {
+if (Downs) {
 transform.Rotate (-stepY, 0, 0);
 }
-if (Lefts == newValue) {
+if (Lefts) {
 transform.Rotate (0, -stepX, stepZ);
 }
-if (Rights == newValue) {
+if (Rights) {
 transform.Rotate (0, stepX, -stepZ);
 }
 }
@@ -140,13 +138,12 @@ allObjs = GameObject.FindGameObjectsWithTag("EnemyRed");
 if (allObjs.Length == 0) return EnemyN = Player.gameObject; //no red enemy left: the player is the only one to go by
 var distance = Vector3.Distance(allObjs[0].transform.position, transform.position);	
 EnemyN = allObjs[0];
-foreach( GameObject ua in allObjs )
+foreach( GameObject red in allObjs )
 {	
-var diff = ua.transform.position;
-var current = Vector3.Distance(diff, transform.position);
+var current = Vector3.Distance(red.transform.position, transform.position);
 if( current <= distance)
 {
-EnemyN = ua;
+EnemyN = red;
 distance = current;
 SwitchTime = 20.0f;
 }

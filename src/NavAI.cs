@@ -11,12 +11,9 @@ public class NavAI : MonoBehaviour {
 	public GameObject target;
 	
 	public virtual void Start() {
-			float forw;
 		agent = GetComponent<NavMeshAgent>();
 		
 		agent.SetDestination(target.transform.position);
-		
-		forw = Vector3.Project(agent.desiredVelocity, transform.forward).magnitude;
 					
 	}
 	

@@ -11,13 +11,11 @@ public class PlayerPosition1 : MonoBehaviour
 
 	public void Update()
 	{
-		float y = Point.position.y;
 		Vector3 position = myTransform.position;
-		position.y = y;
+		position.y = Point.position.y;
 		myTransform.position = position;
-		float z = Point.position.z;
 		Vector3 position2 = myTransform.position;
-		position2.z = z;
+		position2.z = Point.position.z;
 		myTransform.position = position2;
 	}
 }

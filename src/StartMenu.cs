@@ -55,9 +55,9 @@ Score.SetActive(true);
 Score2.SetActive(true);
 Play.SetActive(false);
 (Text.GetComponent(typeof(Counter)) as Counter).enabled = true;
-foreach (Rigidbody2D ua in rigidbodies)
+foreach (Rigidbody2D body in rigidbodies)
 {
-ua.isKinematic = false;
+body.isKinematic = false;
 }
 (Player.GetComponent(typeof(StartMenu)) as StartMenu).enabled = false;
 }

@@ -9,12 +9,11 @@ public Transform SpawnGun;
 public Transform myTransform;
 public  virtual void Update()
 {
-var newValue = true;
 RaycastHit hit;
 hit = new RaycastHit ();
 Ray fwd;
 fwd = Camera.main.ScreenPointToRay(new Vector3(Screen.width*0.5f,Screen.height*0.5f,0));
-if (Input.GetButtonDown("Jump") == newValue) {
+if (Input.GetButtonDown("Jump")) {
 if (Physics.Raycast (fwd , out hit, 100)) {
 if (hit.collider.gameObject.tag == "Respawn") {
 PlayGame ();
