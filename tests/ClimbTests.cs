@@ -12,7 +12,7 @@ public class ClimbTests
     {
         Scene.MainCamera();
         GameObject target = Scene.Button("Wall"), menuCam = Scene.Make("MenuCam");
-        i spawner = Scene.Make("Spawner").With<i>();
+        SpawnByJump spawner = Scene.Make("Spawner").With<SpawnByJump>();
         spawner.cameraMenu = menuCam;
         spawner.Spawn = Scene.Make("Spawn", "Finish").transform;
         spawner.SpawnGun = Scene.Make("Gun").transform;

@@ -20,8 +20,8 @@ public class EnemyTests
     public void J27_Chasers_HitInReachAfterCooldownAndRunOrWalkByDistance()
     {
         PlayerHook p = Player(0.5f);
-        GameObject e = Scene.Make("g"), bf = Scene.Make("BF"), skull = Scene.Make("Skull"), fly = Scene.Make("Flyer");
-        g c = e.With<g>();
+        GameObject e = Scene.Make("BFChase"), bf = Scene.Make("BF"), skull = Scene.Make("Skull"), fly = Scene.Make("Flyer");
+        BFChase c = e.With<BFChase>();
         Animator a = c.animator = e.With<Animator>(), ba = bf.With<Animator>();
         c.Target = p.transform;
         BFCharge b = bf.With<BFCharge>();
@@ -305,7 +305,7 @@ public class EnemyTests
     public void EveryApplyDamageLowersHealth()
     {
         GameObject go = Scene.Make("Any");
-        MonoBehaviour[] all = { go.With<g>(), go.With<BFCharge>(), go.With<EnemySkull>(), go.With<FlyingEnemy2D>(),
+        MonoBehaviour[] all = { go.With<BFChase>(), go.With<BFCharge>(), go.With<EnemySkull>(), go.With<FlyingEnemy2D>(),
             go.With<WallKill>(), go.With<WallSetup>(), go.With<WallSetup1>(), go.With<Lava>(), go.With<Enemy2DDamage>(),
             go.With<BFEatting>(), go.With<BigFoot>() };
         go.SendMessage("ApplyDamage", 25);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 [System.Serializable]
-public class i : MonoBehaviour
+public class SpawnByJump : MonoBehaviour
 {
 public GameObject cameraMenu;
 public Transform Spawn;

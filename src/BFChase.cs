@@ -4,7 +4,7 @@ using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
 
 [Serializable]
-public class g : MonoBehaviour
+public class BFChase : MonoBehaviour
 {
 	public Animator animator;
 
@@ -22,7 +22,7 @@ public class g : MonoBehaviour
 
 	public float health;
 
-	public g()
+	public BFChase()
 	{
 		theDamage = 10;
 		attackWait = 15;
