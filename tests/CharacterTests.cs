@@ -38,14 +38,14 @@ public class CharacterTests
     }
 
     [Fact]
-    public void J07_CharacterClick_ShowsOnlyThatCharacter()
+    public void CharacterClick_ShowsOnlyThatCharacter()
     {
         Scene.MainCamera();
         ClickEach(Characters, Wired(Characters, 3, Scene.Make("Select").With<PlayerSelect>()));
     }
 
     [Fact]
-    public void J08_ColourClick_ShowsOnlyThatColour_MenuGoesBack()
+    public void ColourClick_ShowsOnlyThatColour_MenuGoesBack()
     {
         Scene.MainCamera();
         PlayerColor pick = Scene.Make("Pick").With<PlayerColor>();
@@ -57,7 +57,7 @@ public class CharacterTests
     }
 
     [Fact]
-    public void J09_CharacterThenColour_ColoursHiddenUntilAPick()
+    public void CharacterThenColour_ColoursHiddenUntilAPick()
     {
         Scene.MainCamera();
         GameObject toStart = Scene.Make("ToStart"), none = Scene.Make("NoPlayerButColor");

@@ -8,7 +8,7 @@ public class ClimbTests
     public ClimbTests() => Engine.Reset();
 
     [Fact]
-    public void J02_JumpOnRespawn_SpawnsPlayerAndGun()
+    public void JumpOnRespawn_SpawnsPlayerAndGun()
     {
         Scene.MainCamera();
         GameObject target = Scene.Button("Wall"), menuCam = Scene.Make("MenuCam");
@@ -32,7 +32,7 @@ public class ClimbTests
     }
 
     [Fact]
-    public void J03_Counter_CountsSecondsAndTakesSwarmKills()
+    public void Counter_CountsSecondsAndTakesSwarmKills()
     {
         GameObject score = Scene.Make("Text", "Score");
         Text text = score.With<Text>();
@@ -50,7 +50,7 @@ public class ClimbTests
     }
 
     [Fact]
-    public void J04_Camera2D1_KeepsPlayerHeight()
+    public void Camera2D1_KeepsPlayerHeight()
     {
         Transform player = At(1, 7);
         Camera2D1 follow = Scene.Make("Cam", x: 3, z: -10).With<Camera2D1>();
@@ -63,7 +63,7 @@ public class ClimbTests
     }
 
     [Fact]
-    public void J05_WallDamageKills_ClickRetries()
+    public void WallDamageKills_ClickRetries()
     {
         GameObject player = Scene.Make("Player", "Player"), wall = Scene.Make("Wall", "Wall", 0, 1);
         Rigidbody2D body = player.With<Rigidbody2D>();
@@ -99,7 +99,7 @@ public class ClimbTests
     }
 
     [Fact]
-    public void J06_Mobile_AudioPauseAdDeathMenuAndClimberAfter10s()
+    public void Mobile_AudioPauseAdDeathMenuAndClimberAfter10s()
     {
         Camera cam = Scene.MainCamera();
         Camera2D1 follow = cam.gameObject.With<Camera2D1>();
@@ -150,7 +150,7 @@ public class ClimbTests
     }
 
     [Fact]
-    public void J06_StoredSoundOn_AppliedAtStart()
+    public void StoredSoundOn_AppliedAtStart()
     {
         Scene.MainCamera();
         PlayerPrefs.SetFloat("AUD", 1);

@@ -21,7 +21,7 @@ public class ControlTests
     }
 
     [Fact]
-    public void J21_LeftStick_DragOnPointSteersPastFiveAndPushesWhileHeld()
+    public void LeftStick_DragOnPointSteersPastFiveAndPushesWhileHeld()
     {
         LeftStick s = Stick();
         Rigidbody2D body = s.GetComponent<Rigidbody2D>();
@@ -76,7 +76,7 @@ public class ControlTests
     }
 
     [Fact]
-    public void J22_XboxController_AxesMoveTheObject()
+    public void XboxController_AxesMoveTheObject()
     {
         XboxController x = Scene.Make("Pad").With<XboxController>();
         Input.SetAxis("Vertical", 1);
@@ -87,7 +87,7 @@ public class ControlTests
     }
 
     [Fact]
-    public void J23_JetPack_PushesUpOncePerListedBody()
+    public void JetPack_PushesUpOncePerListedBody()
     {
         GameObject p = Scene.Make("Jet");
         Rigidbody2D body = p.With<Rigidbody2D>();
@@ -101,7 +101,7 @@ public class ControlTests
     }
 
     [Fact]
-    public void J24_Player2DRotation_TurnsByXSpeedAndMovesForward()
+    public void Player2DRotation_TurnsByXSpeedAndMovesForward()
     {
         GameObject p = Scene.Make("Roll");
         Rigidbody2D body = p.With<Rigidbody2D>();
@@ -147,7 +147,7 @@ public class ControlTests
     }
 
     [Fact]
-    public void J25_Parkour_WalksAndVaultsAtALowWallWithB()
+    public void Parkour_WalksAndVaultsAtALowWallWithB()
     {
         Parkour2 p = Runner2(out BoxCollider[] w, out Animation anim);
         Input.SetButton("B", false);
@@ -208,7 +208,7 @@ public class ControlTests
     }
 
     [Fact]
-    public void J26_Shooting_ShotFliesHitsMovesShooterAndGoes()
+    public void Shooting_ShotFliesHitsMovesShooterAndGoes()
     {
         GameObject bullet = Scene.Make("Bullet", x: 50);
         Rigidbody prefab = bullet.With<Rigidbody>();

@@ -17,7 +17,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J27_Chasers_HitInReachAfterCooldownAndRunOrWalkByDistance()
+    public void Chasers_HitInReachAfterCooldownAndRunOrWalkByDistance()
     {
         PlayerHook p = Player(0.5f);
         GameObject e = Scene.Make("BFChase"), bf = Scene.Make("BF"), skull = Scene.Make("Skull"), fly = Scene.Make("Flyer");
@@ -102,7 +102,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J28_Hazards_TouchesHurtOnceWallKillEachFrameWithin2AndShowsWallWithin80()
+    public void Hazards_TouchesHurtOnceWallKillEachFrameWithin2AndShowsWallWithin80()
     {
         PlayerHook p = Player();
         p.gameObject.With<BoxCollider2D>();
@@ -124,7 +124,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J29_Patrol_WalksOnGroundAndTurnsAtItsEdge()
+    public void Patrol_WalksOnGroundAndTurnsAtItsEdge()
     {
         GameObject e = Scene.Make("Walker");
         e.With<BoxCollider>();
@@ -217,7 +217,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J30_Swarm_PushedToCenterGoneThereAndPlayerTouchScoresAndClearsAll()
+    public void Swarm_PushedToCenterGoneThereAndPlayerTouchScoresAndClearsAll()
     {
         Counter c = Score();
         GameObject p = Scene.Make("Player", "Player", 50);
@@ -239,7 +239,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J31_ShipAI_TurnsOffTheFartherOneThrustsAndDodges()
+    public void ShipAI_TurnsOffTheFartherOneThrustsAndDodges()
     {
         GameObject player = Scene.Make("Player", "Player", -20, -20), far = Scene.Make("Far", "EnemyRed", 40, 40);
         GameObject red = Scene.Make("Red", "EnemyRed", 2, 2, 5), mid = Scene.Make("Mid", "EnemyRed", 30, -30);
@@ -269,7 +269,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J32_BigFoot_FacesThePlayerAndSetsAnimatorBools()
+    public void BigFoot_FacesThePlayerAndSetsAnimatorBools()
     {
         Scene.Make("Player", "Player", 10);
         GameObject bf = Scene.Make("BF"), eat = Scene.Make("Eater");

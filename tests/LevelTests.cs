@@ -18,7 +18,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J33_LightTriggers_EnteringFlipsTheNamedObjectsAndChildren()
+    public void LightTriggers_EnteringFlipsTheNamedObjectsAndChildren()
     {
         GameObject zone = Scene.Make("Zone");
         zone.With<BoxCollider>().isTrigger = true;
@@ -37,7 +37,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J34_LBSwitches_SwapWeaponsAndHideVideoWithAHoldOff()
+    public void LBSwitches_SwapWeaponsAndHideVideoWithAHoldOff()
     {
         GameObject cam = Scene.Make("Cam");
         CameraLight l = cam.With<CameraLight>();
@@ -59,7 +59,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J35_Ads_SpawnEveryFireRateAfterTenAndRemoveThemselves()
+    public void Ads_SpawnEveryFireRateAfterTenAndRemoveThemselves()
     {
         GameObject ad = Scene.Make("Ad", "Ad", 50), shown = Scene.Make("Shown");
         Scene.Make("Spawner").With<SpawnAd>().projectile = ad;
@@ -77,7 +77,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J36_Followers_CopyOrbitAndWalk()
+    public void Followers_CopyOrbitAndWalk()
     {
         GameObject p = Scene.Make("Player", "Player", 10, 2);
         PlayerPosition a = Scene.Make("A", x: 5, z: 5).With<PlayerPosition>();
@@ -153,7 +153,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J37_TimedRemoval_HitmarkAfter1sStartAfter15s()
+    public void TimedRemoval_HitmarkAfter1sStartAfter15s()
     {
         GameObject start = Scene.Make("Start"), mark = Scene.Make("Mark");
         Scene.Make("Begin").With<TheBegin>().Start = start;
@@ -170,7 +170,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J38_PlatformToggle_Plat2DHiddenWhileMouseHeld()
+    public void PlatformToggle_Plat2DHiddenWhileMouseHeld()
     {
         Scene.Make("To3D", "To3D", 5);
         Scene.Make("To2D", "To2D", -5);
@@ -189,7 +189,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J39_TriggerTest_ObstacleEnteringSetsIN()
+    public void TriggerTest_ObstacleEnteringSetsIN()
     {
         GameObject zone = Scene.Make("Zone");
         zone.With<BoxCollider>().isTrigger = true;
@@ -203,7 +203,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void J40_DataComponents_AttachRunAndCacheTransforms()
+    public void DataComponents_AttachRunAndCacheTransforms()
     {
         GameObject go = Scene.Make("Data");
         go.With<README>(); go.With<jumproar>(); go.With<JumpGrowl>(); go.With<Paused>(); go.With<Launcher>();

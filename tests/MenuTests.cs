@@ -7,7 +7,7 @@ public class MenuTests
     public MenuTests() => Engine.Reset();
 
     [Fact]
-    public void J01_StartMenu_StartsPlayAndOpensCharacterSelect()
+    public void StartMenu_StartsPlayAndOpensCharacterSelect()
     {
         Scene.MainCamera();
         GameObject menuCam = Scene.Make("MenuCam"), playCam = Scene.Make("PlayCam", active: false);

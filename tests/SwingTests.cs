@@ -33,7 +33,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J10_MouseSwing_AttachesPicksSideReleases()
+    public void MouseSwing_AttachesPicksSideReleases()
     {
         Scene.MainCamera();
         GameObject o = Scene.Button("Obstacle", 0, 3), p = Swinger(2, 1);
@@ -48,7 +48,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J10_SideSampledOnlyInWindow_LeftLowPicksRoundLeft()
+    public void SideSampledOnlyInWindow_LeftLowPicksRoundLeft()
     {
         Scene.MainCamera();
         GameObject o = Scene.Button("Obstacle", 0, 3), p = Swinger(-2, -1);
@@ -64,7 +64,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J11_ThrustSwing_AttachesThrustsReleases()
+    public void ThrustSwing_AttachesThrustsReleases()
     {
         Scene.MainCamera();
         GameObject o = Scene.Button("Obstacle", 0, 3), red = Scene.Button("TheRed", 0, -3), p = Swinger(2, 1, -3, -2);
@@ -91,7 +91,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J11_SixteenRules_PickThePush()
+    public void SixteenRules_PickThePush()
     {
         Scene.MainCamera();
         GameObject o = Scene.Button("Obstacle", 0, 3), p = Swinger(0, 0);
@@ -111,7 +111,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J12_RightStick_TriggerThenPoint2Attaches_RedThrusts()
+    public void RightStick_TriggerThenPoint2Attaches_RedThrusts()
     {
         Scene.MainCamera();
         GameObject point2 = Scene.Button("Point2", -3, 3), p = Swinger(2, 1, 3, 2);
@@ -137,7 +137,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J13_SpaceSwing_HooksOnTrigger_SwingsLetsGoBeyondApart()
+    public void SpaceSwing_HooksOnTrigger_SwingsLetsGoBeyondApart()
     {
         GameObject p = Swinger(2, 1, 3, 2), hook = Scene.Make("Hook", x: 9, active: false), ob = Scene.Make("Ob", "Obstacle", 2, 1.5f);
         p.With<BoxCollider2D>();
@@ -174,7 +174,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J14_AutoHook_NearestObstacleSwingAndBonusJump()
+    public void AutoHook_NearestObstacleSwingAndBonusJump()
     {
         GameObject p = Scene.Make("Player", "Player"), cam = Scene.Make("Cam", z: -10);
         Rigidbody2D body = p.With<Rigidbody2D>();
@@ -212,7 +212,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J15_SpeedGauge_ShowsBandRaisesTargetSendsV()
+    public void SpeedGauge_ShowsBandRaisesTargetSendsV()
     {
         GameObject p = Scene.Make("Player"), cam = Scene.Make("Cam");
         p.With<Rigidbody2D>().velocity = new Vector2(12, 16); // speed 20
@@ -230,7 +230,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J15_Bands_From20_19_17_AndBelow()
+    public void Bands_From20_19_17_AndBelow()
     {
         GameObject p = Scene.Make("Player");
         SpeedInfluxer s = Gauge(p, Scene.Make("Cam"));
@@ -246,7 +246,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J15_TargetSpeed_RisesCapsDropsEasesWhileHeldResets()
+    public void TargetSpeed_RisesCapsDropsEasesWhileHeldResets()
     {
         GameObject p = Scene.Make("Player");
         Rigidbody2D body = p.With<Rigidbody2D>();
@@ -265,7 +265,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J16_HookButtons_LerpHookAudioPausePlay()
+    public void HookButtons_LerpHookAudioPausePlay()
     {
         Scene.MainCamera();
         GameObject o = Scene.Button("Obstacle", 0, 3), audioOn = Scene.Button("AudioOn", -4, 3), audioOff = Scene.Button("AudioOff", -4, 3);
@@ -306,7 +306,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J17_GrapplingHook_LerpsToClickHoldsReturns()
+    public void GrapplingHook_LerpsToClickHoldsReturns()
     {
         Scene.MainCamera();
         GameObject o = Scene.Button("Obstacle", 4, 2), wall = Scene.Button("Wall", -4, 2), laser = Scene.Make("Laser");
@@ -328,7 +328,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J18_GrappleVariants_JointGunForceSideBoostLimitSwitch()
+    public void GrappleVariants_JointGunForceSideBoostLimitSwitch()
     {
         Camera cam = Scene.MainCamera();
         GameObject o = Scene.Button("Obstacle", 3, 0), p1 = Swinger(0, 0), p2 = Swinger(0, 0), p3 = Swinger(3, 0);
@@ -369,7 +369,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J19_Gun2D_TurnsToFaceSpawn()
+    public void Gun2D_TurnsToFaceSpawn()
     {
         Gun2D gun = Scene.Make("Gun", x: 1, y: 1).With<Gun2D>();
         gun.Spawn = At(0, 2);
@@ -381,7 +381,7 @@ public class SwingTests
     }
 
     [Fact]
-    public void J20_Lasers_SightFromPlayerOverObstacle_HookLaserToHit()
+    public void Lasers_SightFromPlayerOverObstacle_HookLaserToHit()
     {
         Scene.MainCamera();
         GameObject o = Scene.Button("Obstacle", 0, 3), wall = Scene.Button("Wall", 0, -3), sight = Scene.Make("Sight");
