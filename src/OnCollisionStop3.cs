@@ -14,23 +14,23 @@ public class OnCollisionStop3 : MonoBehaviour {
 		public virtual IEnumerator OnCollisionEnter  ( Collision collision   ){
 		
 		GetComponent<Rigidbody>().isKinematic = true;
-			var bob = GameObject.Find("Shooter");
-				bob.GetComponent<Rigidbody>().AddForce(  0, 250, 250  ); ;
+			var shooter = GameObject.Find("Shooter");
+				shooter.GetComponent<Rigidbody>().AddForce(  0, 250, 250  );
 				yield return new WaitForSeconds(1.5f);
 				Destroy(gameObject);
 		}
  	public virtual void Update () {
 		
-		var y = GameObject.Find("Shooter");
+		var shooter = GameObject.Find("Shooter");
 		// Example: with Shooter at y 2, this object survives only for y above 2 and up to 12.
-		if( transform.position.y > y.transform.position.y  ){
+		if( transform.position.y > shooter.transform.position.y  ){
 		
 		}else{
 		
 			Destroy (gameObject);
 		}
 		
-		if( transform.position.y <= y.transform.position.y + 10  ){
+		if( transform.position.y <= shooter.transform.position.y + 10  ){
 		
 		}else{
 		

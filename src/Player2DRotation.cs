@@ -14,8 +14,8 @@ public class Player2DRotation : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-        float num = ((Rigidbody2D)GetComponent(typeof(Rigidbody2D))).velocity.x * Time.deltaTime * factor;
-        transform.Rotate(0, num, 0);
+        float angle = ((Rigidbody2D)GetComponent(typeof(Rigidbody2D))).velocity.x * Time.deltaTime * factor;
+        transform.Rotate(0, angle, 0);
         transform.Translate(Vector3.forward * speed);
     }
 

@@ -11,10 +11,10 @@ theDamage = 10;
 health = 100;
 }
 public  virtual void OnTriggerEnter2D(Collider2D coll){
-var GameObjectA = GameObject.FindGameObjectWithTag ("Player");
+var player = GameObject.FindGameObjectWithTag ("Player");
 if (coll.gameObject.tag == "Player"){
 Hit = true;
-GameObjectA.SendMessage ("ApplyDammage", theDamage, SendMessageOptions.DontRequireReceiver);
+player.SendMessage ("ApplyDammage", theDamage, SendMessageOptions.DontRequireReceiver);
 }
 }
 public  virtual void ApplyDamage(float dmg)
